@@ -32,6 +32,7 @@ namespace Patcher
         private Label lbStatus;
         private string _statusMsg = "";
         private string _downloadedZipPath = null; // 다운로드된 압축파일 경로 저장
+        private string _serverUrl = System.Configuration.ConfigurationManager.AppSettings["Server.Patch.Url"];
         private string _tempPath = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Lanvero"), "Temp");
         
         // 복사된 파일들을 추적하기 위한 리스트
@@ -273,7 +274,7 @@ namespace Patcher
                 }
                 
                 // 다운로드 URL 설정
-                string zip_url = "http://203.0.113.10/real/lanvero_pos/update/" + zip_file_name;
+                string zip_url = _serverUrl + "update/" + zip_file_name;
                 _logger.Info("다운로드 URL: " + zip_url);
                 _logger.Info("다운로드 경로: " + zip_path);
 
@@ -621,7 +622,7 @@ namespace Patcher
                 _logger.Info("서버 버전 정보 요청 시작");
                 
                 var param = new NameValueCollection { };
-                string url = "http://203.0.113.10/real/lanvero_pos/cmk000_get_version.php";
+                string url = _serverUrl + "cmk000_get_version.php";
 
                 string raw = await CallPostAsync(url, param);
                 _logger.Info("서버 응답 수신: " + raw);
