@@ -3,11 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Lanvero.POS.Base;
 using Lanvero.POS.Data.Entity;
-using Lanvero.POS.Data.GOMTang;
 using Lanvero.POS.Helper;
-using Lanvero.POS.Models;
 
 namespace Lanvero.POS.Forms
 {

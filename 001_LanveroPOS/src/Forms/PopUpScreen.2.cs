@@ -4,10 +4,7 @@
  * setup methods in order.
  */
 using Lanvero.POS.Forms;
-using Lanvero.POS.Forms.Receipt;
 using Lanvero.POS.Properties;
-using Lanvero.POS.Util;
-using FadeDemo;
 using log4net;
 using Newtonsoft.Json.Linq;
 using System;
@@ -19,10 +16,7 @@ using System.Management;
 using System.Runtime;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using Lanvero.POS.Main;
-using Lanvero.POS.Common;
 using System.Net.Sockets;
-using Lanvero.POS.WebSocket;
 using System.Media;
 using System.Reflection.Emit;
 namespace Lanvero.POS.Forms

@@ -2,22 +2,7 @@
  * Finishes laying out the overlay window: it sets up the store-pause panel's controls, adds every
  * pop-up panel to the form, hooks the form's events and then resumes layout on each container.
  */
-using GlobalEvents;
-using Lanvero.POS.Associations;
-using Lanvero.POS.Models;
-using Lanvero.POS.Models.CommandLine;
-using Lanvero.POS.Models.Server.Api.Databases;
-using Lanvero.POS.Models.Server.Api.Databases.Models;
-using Lanvero.POS.Models.User;
-using Lanvero.POS.Models.User.Controls;
-using Lanvero.POS.Models.User.Controls.OtherControl;
-using Lanvero.POS.Models.User.Controls.OtherControl.entity;
-using Lanvero.POS.Models.User.Controls.PrintControl;
 using Lanvero.POS.Properties;
-using Lanvero.POS.Services;
-using Lanvero.POS.Utilitys;
-using Lanvero.POS.Utilitys.MessageBox;
-using Lanvero.POS.Utilitys.Printer;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Drawing;

@@ -5,7 +5,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Lanvero.POS.Classes;
 using Lanvero.POS.Properties;
 using System.Drawing.Printing;
 

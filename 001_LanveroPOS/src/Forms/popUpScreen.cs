@@ -9,11 +9,9 @@
  * Check group carry values in and out of the dialog around that call.
  */
 using Lanvero.POS.Controls;
-using Lanvero.POS.Controls.Print;
 using Lanvero.POS.Data.Entity;
 using Lanvero.POS.Data.Model;
 using Lanvero.POS.Helper;
-using WELVOTO.Forms;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -843,6 +841,8 @@ namespace Lanvero.POS.Forms
             this._message_text = text;
             this.DialogResult = DialogResult.None; // DialogResult 초기화
         }
+
+        public void ShowPopupOnBlack(Point location, Form parentForm, bool Form_Move) => ShowPopupOnBlack(location, null, parentForm, true);
 
         /// <summary>
         /// 위치에 검은 배경 보이고 에전 팝업을 보여주는 폼

@@ -6,7 +6,7 @@ using Lanvero.POS.Class;
 using Lanvero.POS.Data.Entity;
 using Lanvero.POS.Helper;
 using Lanvero.POS.Properties;
-using static MDeliveryCompany;
+using static Lanvero.POS.Data.Model.MDeliveryCompany;
 using Newtonsoft.Json;
 using log4net;
 

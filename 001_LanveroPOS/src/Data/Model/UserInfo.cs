@@ -8,7 +8,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Lanvero.POS.Properties;
-using Lanvero.POS.Data.Command;
 
 namespace Lanvero.POS.Data.Model
 {

@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+using LanveroServer;
+using log4net.Config;
+using Xunit;
+
+namespace Lanvero.Tests
+{
+    /// <summary>
+    /// What the POS tests share: a fresh settings folder, the program's log set-up, the stub server on the
+    /// address LANVERO_POS.local.config names (127.0.0.1:18080 and its WebSocket ports), and a UI thread.
+    /// </summary>
+    public class PosFixture : IDisposable
+    {
+        public static readonly string SettingsFolder = StubFixture.NewFolder();
+        public StubServer Server { get; }
+
+        public PosFixture()
+        {
+            // %APPDATA% (DBClient's database) of this run
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", SettingsFolder);
+            XmlConfigurator.Configure();
+            Server = new StubServer(18080, Path.Combine(StubFixture.BinFolder, "seed.json")) { Log = _ => { } };
+            Server.Start();
+        }
+
+        public void Dispose()
+        {
+            Server.Stop();
+        }
+    }
+
+    [CollectionDefinition("pos")]
+    public class PosCollection : ICollectionFixture<PosFixture>
+    {
+    }
+
+    /// <summary>One UI thread with a message loop, as the program has, for forms and their async handlers.</summary>
+    public static class Ui
+    {
+        private static readonly Control Marshal;
+
+        static Ui()
+        {
+            var ready = new ManualResetEventSlim();
+            Control marshal = null;
+            var thread = new Thread(() =>
+            {
+                marshal = new Control();
+                marshal.CreateControl();
+                _ = marshal.Handle;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.Wait();
+            Marshal = marshal;
+        }
+
+        public static T Run<T>(Func<T> func) => (T)Marshal.Invoke(func);
+
+        public static void Run(Action action) => Marshal.Invoke(action);
+
+        /// <summary>Starts an async job on the UI thread and waits for it (its continuations run on the UI thread).</summary>
+        public static T Await<T>(Func<Task<T>> func, int timeout = 30000)
+        {
+            var task = Run(func);
+            Assert.True(task.Wait(timeout), "the job did not end");
+            return task.Result;
+        }
+
+        /// <summary>Waits until the condition, checked on the UI thread, holds.</summary>
+        public static void WaitFor(Func<bool> condition, int timeout = 20000)
+        {
+            for (int waited = 0; !Run(condition); waited += 100)
+            {
+                Assert.True(waited < timeout, "the condition was not met in time");
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>The text of a control of the form, found by its name.</summary>
+        public static string Text(Form form, string name) => Run(() => form.Controls.Find(name, true).Single().Text);
+
+        public static void Click(Form form, string name) => Run(() => ((Button)form.Controls.Find(name, true).Single()).PerformClick());
+    }
+}
