@@ -1,12 +1,13 @@
 // Stand-in for the Lanvero platform server (see Program.cs): the HTTP host, its routes and the update files.
+// The POS's calls are in Api.cs, the WebSocket in Sockets.cs, the server's own controls in Controls.cs.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
-using System.Web;
 
 using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json;
@@ -24,24 +25,32 @@ namespace LanveroServer
         public string UpdateFolder { get; set; }
         public Action<string> Log { get; set; } = Console.WriteLine;
 
+        private static readonly JsonSerializerSettings JsonSettings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore };
+
         public StubServer(int port, string seedFile)
         {
             Port = port;
             State = StubState.Load(seedFile);
             _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
             _routes["cmk000_get_version.php"] = f => new { resultCode = "1", resultMsg = "ok", State.version, State.versionCode };
+            AddApiRoutes();
+            AddControlRoutes();
         }
 
         public void Start()
         {
             _listener.Start();
             Task.Run(Loop);
+            StartSockets();
         }
 
         public void Stop()
         {
             _listener.Close();
+            StopSockets();
         }
+
+        private static string ToJson(object o) => JsonConvert.SerializeObject(o, JsonSettings);
 
         private async Task Loop()
         {
@@ -64,13 +73,22 @@ namespace LanveroServer
                     ServeUpdate(ctx, Path.GetFileName(path));
                     return;
                 }
+                if (path == "stub/remote" || path == "stub/chat")
+                {
+                    // stand-ins for the remote-help and chat services the POS opens in the browser
+                    Log($"GET /{path}");
+                    string title = path == "stub/remote" ? "원격 지원" : "상담 채팅";
+                    Reply(ctx, 200, "text/html; charset=utf-8", Encoding.UTF8.GetBytes($"<html><body><h1>{title}</h1><p>LanveroServer stand-in page</p></body></html>"));
+                    return;
+                }
 
-                var form = HttpUtility.ParseQueryString(ctx.Request.Url.Query);
+                var form = ParseForm(ctx.Request.Url.Query.TrimStart('?'));
                 using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                    form.Add(HttpUtility.ParseQueryString(reader.ReadToEnd()));
+                    form.Add(ParseForm(reader.ReadToEnd()));
 
-                string name = path.Substring(path.LastIndexOf('/') + 1);
-                Log($"{ctx.Request.HttpMethod} /{path} {form}");
+                // the POS's calls go by their last path segment, the server's controls by stub/<name>
+                string name = path.StartsWith("stub/") ? path : path.Substring(path.LastIndexOf('/') + 1);
+                Log($"{ctx.Request.HttpMethod} /{path} {string.Join("&", form.AllKeys.Select(k => k + "=" + form[k]))}");
                 if (!_routes.TryGetValue(name, out var route))
                 {
                     Reply(ctx, 404, "text/plain", Encoding.UTF8.GetBytes("not found"));
@@ -78,8 +96,15 @@ namespace LanveroServer
                 }
 
                 object reply;
-                lock (State) reply = route(form);
-                Reply(ctx, 200, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply)));
+                try
+                {
+                    lock (State) reply = route(form);
+                }
+                catch (StubError err)
+                {
+                    reply = new { resultCode = err.Code, resultMsg = err.Message };
+                }
+                Reply(ctx, 200, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(ToJson(reply)));
             }
             catch (Exception ex)
             {
@@ -106,6 +131,19 @@ namespace LanveroServer
             Reply(ctx, 200, "application/zip", body);
         }
 
+        // application/x-www-form-urlencoded (System.Web is left out: in a test's AppDomain under Mono it
+        // takes over ConfigurationManager, and the POS under test would lose its settings)
+        private static NameValueCollection ParseForm(string text)
+        {
+            var form = new NameValueCollection();
+            foreach (var pair in text.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int eq = pair.IndexOf('=');
+                form.Add(WebUtility.UrlDecode(eq < 0 ? pair : pair.Substring(0, eq)), eq < 0 ? "" : WebUtility.UrlDecode(pair.Substring(eq + 1)));
+            }
+            return form;
+        }
+
         private static void Reply(HttpListenerContext ctx, int status, string type, byte[] body)
         {
             ctx.Response.StatusCode = status;
@@ -114,5 +152,12 @@ namespace LanveroServer
             ctx.Response.OutputStream.Write(body, 0, body.Length);
             ctx.Response.Close();
         }
+    }
+
+    // a business error: answered with HTTP 200 and this resultCode and resultMsg
+    public class StubError : Exception
+    {
+        public string Code { get; }
+        public StubError(string code, string message) : base(message) { Code = code; }
     }
 }

@@ -14,7 +14,7 @@ namespace Lanvero.Tests
 
         public static StubServer StartServer()
         {
-            var server = new StubServer(FreePort(), Path.Combine(BinFolder, "seed.json")) { Log = _ => { } };
+            var server = new StubServer(FreePort(), Path.Combine(BinFolder, "seed.json")) { Log = _ => { }, WebSocketPorts = new int[0] };
             server.Start();
             return server;
         }

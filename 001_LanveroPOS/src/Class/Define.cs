@@ -13,7 +13,7 @@ namespace Lanvero.POS.Class
                     return $"{SocketUrlTestPrefix}{8099}";
 
                 // UIdx 끝자리 기준으로 8200~8209 포트에 분산 접속, 실패 시 기본 포트
-                const string prefix = SocketUrlRealPrefix;
+                string prefix = SocketUrlRealPrefix;
                 const string basePort = "8090";
 
                 var token = Data.Model.MUserInfo.UIdx;
@@ -34,8 +34,8 @@ namespace Lanvero.POS.Class
             }
         }
 
-        public const string SocketUrlRealPrefix = "ws://203.0.113.10:";
-        public const string SocketUrlTestPrefix = "ws://203.0.113.10:";
+        public static string SocketUrlRealPrefix => MSingleton.CfgHelper.GetString("WebSocket.Production.Prefix");
+        public static string SocketUrlTestPrefix => MSingleton.CfgHelper.GetString("WebSocket.Development.Prefix");
 
         public static bool IsReceiveOrderForcePopup { get; set; } = true;
         public static bool IsShowOrderPopup { get; set; } = false;
