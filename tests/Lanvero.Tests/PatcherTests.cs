@@ -1,10 +1,8 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
 
-using Microsoft.CSharp;
 using Xunit;
 
 namespace Lanvero.Tests
@@ -19,16 +17,6 @@ namespace Lanvero.Tests
             "System.Runtime.CompilerServices.Unsafe.dll", "System.Threading.Tasks.Extensions.dll",
         };
 
-        // a stand-in LANVERO_POS.exe that leaves started.txt in its folder
-        private static void WritePlaceholderPos(string path)
-        {
-            var result = new CSharpCodeProvider().CompileAssemblyFromSource(
-                new CompilerParameters { GenerateExecutable = true, OutputAssembly = path },
-                "class P { static void Main() { System.IO.File.WriteAllText(System.IO.Path.Combine(" +
-                "System.AppDomain.CurrentDomain.BaseDirectory, \"started.txt\"), \"started\"); } }");
-            Assert.False(result.Errors.HasErrors);
-        }
-
         private static string InstallPatcher(int port)
         {
             string folder = StubFixture.NewFolder();
@@ -37,7 +25,7 @@ namespace Lanvero.Tests
             File.WriteAllText(Path.Combine(folder, "Patcher.local.config"),
                 $"<appSettings><add key=\"Server.Patch.Url\" value=\"http://127.0.0.1:{port}/real/lanvero_pos/\" /></appSettings>");
             File.WriteAllText(Path.Combine(folder, "version.txt"), "1.0.1|1");
-            WritePlaceholderPos(Path.Combine(folder, "LANVERO_POS.exe"));
+            StubFixture.WriteMarkerExe(Path.Combine(folder, "LANVERO_POS.exe"));
             return folder;
         }
 
@@ -47,7 +35,7 @@ namespace Lanvero.Tests
             {
                 Assert.True(process.WaitForExit(60000), "the updater did not end");
             }
-            string marker = Path.Combine(folder, "started.txt");
+            string marker = Path.Combine(folder, "LANVERO_POS.exe.started");
             for (int i = 0; i < 100 && !File.Exists(marker); i++) Thread.Sleep(100);
             Assert.True(File.Exists(marker), "LANVERO_POS.exe was not started");
         }
@@ -61,7 +49,7 @@ namespace Lanvero.Tests
                 string update = StubFixture.NewFolder();
                 Directory.CreateDirectory(Path.Combine(update, "sub"));
                 File.WriteAllText(Path.Combine(update, "sub", "new.txt"), "new file");
-                WritePlaceholderPos(Path.Combine(update, "LANVERO_POS.exe"));
+                StubFixture.WriteMarkerExe(Path.Combine(update, "LANVERO_POS.exe"));
                 server.UpdateFolder = update;
                 server.State.version = "1.0.2";
                 server.State.versionCode = "2";

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -6,7 +9,10 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using LanveroServer;
+using log4net;
+using log4net.Appender;
 using log4net.Config;
+using log4net.Repository.Hierarchy;
 using Xunit;
 
 namespace Lanvero.Tests
@@ -19,13 +25,18 @@ namespace Lanvero.Tests
     {
         public static readonly string SettingsFolder = StubFixture.NewFolder();
         public StubServer Server { get; }
+        // what the stub server has been asked, one line per request
+        public ConcurrentQueue<string> ServerLog { get; } = new ConcurrentQueue<string>();
+        // what the program has logged
+        public static readonly MemoryAppender ProgramLog = new MemoryAppender();
 
         public PosFixture()
         {
             // %APPDATA% (DBClient's database) of this run
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", SettingsFolder);
             XmlConfigurator.Configure();
-            Server = new StubServer(18080, Path.Combine(StubFixture.BinFolder, "seed.json")) { Log = _ => { } };
+            ((Hierarchy)LogManager.GetRepository()).Root.AddAppender(ProgramLog);
+            Server = new StubServer(18080, Path.Combine(StubFixture.BinFolder, "seed.json")) { Log = ServerLog.Enqueue };
             Server.Start();
         }
 
@@ -33,6 +44,11 @@ namespace Lanvero.Tests
         {
             Server.Stop();
         }
+    }
+
+    public static class ProgramLogExtensions
+    {
+        public static bool Logged(this MemoryAppender log, string text) => log.GetEvents().Any(x => x.RenderedMessage.Contains(text));
     }
 
     [CollectionDefinition("pos")]
@@ -87,9 +103,59 @@ namespace Lanvero.Tests
             }
         }
 
+        /// <summary>The control of the form found by its name.</summary>
+        public static T Find<T>(Form form, string name) where T : Control => Run(() => (T)form.Controls.Find(name, true).Single());
+
         /// <summary>The text of a control of the form, found by its name.</summary>
         public static string Text(Form form, string name) => Run(() => form.Controls.Find(name, true).Single().Text);
 
         public static void Click(Form form, string name) => Run(() => ((Button)form.Controls.Find(name, true).Single()).PerformClick());
+    }
+
+    /// <summary>
+    /// Closes every message box the program shows, as a user reading it would, and keeps its text.
+    /// </summary>
+    public static class MessageBoxes
+    {
+        private static readonly List<string> Seen = new List<string>();
+        private static readonly FieldInfo TextField = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+            .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        static MessageBoxes()
+        {
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    Thread.Sleep(100);
+                    Ui.Run(() =>
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            lock (Seen) Seen.Add((string)TextField.GetValue(box));
+                            box.Close();
+                        }
+                    });
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Forgets the message boxes seen so far.</summary>
+        public static void Clear()
+        {
+            lock (Seen) Seen.Clear();
+        }
+
+        /// <summary>Waits for a message box whose text holds the given words.</summary>
+        public static void WaitFor(string text, int timeout = 20000)
+        {
+            for (int waited = 0; ; waited += 100)
+            {
+                lock (Seen)
+                    if (Seen.Any(x => x.Contains(text))) return;
+                Assert.True(waited < timeout, $"no message box with \"{text}\"; seen: {string.Join(" / ", Seen)}");
+                Thread.Sleep(100);
+            }
+        }
     }
 }

@@ -1,9 +1,12 @@
 using System;
+using System.CodeDom.Compiler;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 
 using LanveroServer;
+using Microsoft.CSharp;
+using Xunit;
 
 namespace Lanvero.Tests
 {
@@ -26,6 +29,16 @@ namespace Lanvero.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return port;
+        }
+
+        /// <summary>A stand-in program that, when started, leaves "&lt;its path&gt;.started" beside itself.</summary>
+        public static void WriteMarkerExe(string path)
+        {
+            var result = new CSharpCodeProvider().CompileAssemblyFromSource(
+                new CompilerParameters { GenerateExecutable = true, OutputAssembly = path },
+                "class P { static void Main() { var exe = System.Reflection.Assembly.GetEntryAssembly().Location; " +
+                "System.IO.File.WriteAllText(exe + \".started\", \"started\"); } }");
+            Assert.False(result.Errors.HasErrors);
         }
 
         public static string NewFolder()

@@ -237,7 +237,7 @@ namespace Lanvero.POS.Forms
 
         private void LoginForm_Activated(object sender, EventArgs e)
         {
-            if (WindowState == FormWindowState.Minimized)
+            if (WindowState != FormWindowState.Minimized)
             {
                 _wizet_form.Visible = false;
             }
@@ -560,11 +560,8 @@ namespace Lanvero.POS.Forms
                     // 사장님 배달건 송장 업체 리스트
                     await GetUserDelivery();
 
-                    // 자동로그인
-                    if (_auto_login_flag)
-                    {
-                        DBClient.Instance.SetAutoLogin(true);
-                    }
+                    // 자동로그인 (체크 해제 시 해제)
+                    DBClient.Instance.SetAutoLogin(_auto_login_flag);
 
                     if(!await MSingleton.ConnectManager.ConnectAsync())
                     {
