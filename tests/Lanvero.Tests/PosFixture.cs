@@ -56,6 +56,31 @@ namespace Lanvero.Tests
     {
     }
 
+    /// <summary>The POS's own API calls, made as the program makes them.</summary>
+    public static class Pos
+    {
+        public static T Call<T>(Func<Task<T>> call) => Task.Run(call).GetAwaiter().GetResult();
+
+        /// <summary>Logs in the seed's member through cmk006 and keeps it in MUserInfo, as LoginForm does.</summary>
+        public static void LogIn()
+        {
+            var response = Call(() => Lanvero.POS.Helper.MSingleton.ApiRequest.cmk006_login(2, Guid.NewGuid().ToString(), "", "lanvero", "1234"));
+            Assert.Equal("1", response.data.resultCode);
+            Lanvero.POS.Data.Model.MUserInfo.UIdx = response.data.data.mb_idx;
+            Lanvero.POS.Data.Model.MUserInfo.UId = response.data.data.mb_id;
+        }
+
+        /// <summary>A new order of the stub put into MOrderList, as the socket would.</summary>
+        public static Lanvero.POS.Data.Entity.CMK055 NewOrder(StubServer server, string type = "delivery")
+        {
+            LogIn();
+            string od_idx = server.CreateOrder("2001", type).data.od_idx;
+            Lanvero.POS.Data.Model.MOrderList.AddOrder(Call(() => Lanvero.POS.Helper.MSingleton.ApiRequest.cmk043_order_view(
+                Lanvero.POS.Data.Model.MUserInfo.UId, Lanvero.POS.Data.Model.MUserInfo.UIdx, od_idx)).data);
+            return Lanvero.POS.Data.Model.MOrderList.GetOrder(od_idx);
+        }
+    }
+
     /// <summary>One UI thread with a message loop, as the program has, for forms and their async handlers.</summary>
     public static class Ui
     {
@@ -110,6 +135,13 @@ namespace Lanvero.Tests
         public static string Text(Form form, string name) => Run(() => form.Controls.Find(name, true).Single().Text);
 
         public static void Click(Form form, string name) => Run(() => ((Button)form.Controls.Find(name, true).Single()).PerformClick());
+
+        /// <summary>Clicks without waiting for the handler, which opens a modal popup.</summary>
+        public static void ClickLater(Form form, string name) => Run(() => form.BeginInvoke(new Action(() => Find<Button>(form, name).PerformClick())));
+
+        /// <summary>The open popup showing the given panel.</summary>
+        public static Lanvero.POS.Forms.PopUpScreen Opened(string panel) =>
+            Run(() => Application.OpenForms.OfType<Lanvero.POS.Forms.PopUpScreen>().FirstOrDefault(f => f.Controls.Find(panel, true)[0].Visible));
     }
 
     /// <summary>

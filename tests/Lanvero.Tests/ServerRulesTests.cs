@@ -19,23 +19,13 @@ namespace Lanvero.Tests
             _pos = pos;
         }
 
-        private static T Call<T>(Func<Task<T>> call) => Task.Run(call).GetAwaiter().GetResult();
-
-        private static void LogIn()
-        {
-            var response = Call(() => MSingleton.ApiRequest.cmk006_login(2, Guid.NewGuid().ToString(), "", "lanvero", "1234"));
-            Assert.Equal("1", response.data.resultCode);
-            MUserInfo.UIdx = response.data.data.mb_idx;
-            MUserInfo.UId = response.data.data.mb_id;
-        }
-
         [Fact]
         public void LoginSucceedsAndFails()
         {
-            LogIn();
+            Pos.LogIn();
             Assert.Equal("1003", MUserInfo.UIdx);
 
-            var wrong = Call(() => MSingleton.ApiRequest.cmk006_login(2, Guid.NewGuid().ToString(), "", "lanvero", "0000"));
+            var wrong = Pos.Call(() => MSingleton.ApiRequest.cmk006_login(2, Guid.NewGuid().ToString(), "", "lanvero", "0000"));
             Assert.NotEqual("1", wrong.data.resultCode);
             Assert.False(string.IsNullOrEmpty(wrong.data.resultMsg));
         }
@@ -43,28 +33,28 @@ namespace Lanvero.Tests
         [Fact]
         public void AcceptCompleteAndCancelFollowTheStatusRules()
         {
-            LogIn();
+            Pos.LogIn();
             var order = _pos.Server.CreateOrder("2001");
             string od_idx = order.data.od_idx;
 
             // completing before accepting is refused; accepting twice answers -1032
-            Assert.NotEqual("1", Call(() => MSingleton.ApiRequest.cmk044_order_delevery_complete(od_idx, "2001")).data.resultCode);
-            Assert.NotEqual("-1032", Call(() => MSingleton.ApiRequest.cmk043_order_ok(od_idx, "2001", "1", 30)).data.resultCode);
-            Assert.Equal("-1032", Call(() => MSingleton.ApiRequest.cmk043_order_ok(od_idx, "2001", "1", 30)).data.resultCode);
-            Assert.Equal("1", Call(() => MSingleton.ApiRequest.cmk044_order_delevery_complete(od_idx, "2001")).data.resultCode);
+            Assert.NotEqual("1", Pos.Call(() => MSingleton.ApiRequest.cmk044_order_delevery_complete(od_idx, "2001")).data.resultCode);
+            Assert.NotEqual("-1032", Pos.Call(() => MSingleton.ApiRequest.cmk043_order_ok(od_idx, "2001", "1", 30)).data.resultCode);
+            Assert.Equal("-1032", Pos.Call(() => MSingleton.ApiRequest.cmk043_order_ok(od_idx, "2001", "1", 30)).data.resultCode);
+            Assert.Equal("1", Pos.Call(() => MSingleton.ApiRequest.cmk044_order_delevery_complete(od_idx, "2001")).data.resultCode);
             // a completed order can no longer be cancelled
-            Assert.Equal("512", Call(() => MSingleton.ApiRequest.cmk045_order_cancel(od_idx, "2001", 1)).data.resultCode);
+            Assert.Equal("512", Pos.Call(() => MSingleton.ApiRequest.cmk045_order_cancel(od_idx, "2001", 1)).data.resultCode);
 
             var other = _pos.Server.CreateOrder("2001", "pickup");
-            Assert.Equal("ok", Call(() => MSingleton.ApiRequest.cmk045_order_cancel(other.data.od_idx, "2001", 1)).data.resultCode);
-            Assert.Equal("5", Call(() => MSingleton.ApiRequest.cmk043_order_view(MUserInfo.UId, MUserInfo.UIdx, other.data.od_idx)).data.data.od_status);
+            Assert.Equal("ok", Pos.Call(() => MSingleton.ApiRequest.cmk045_order_cancel(other.data.od_idx, "2001", 1)).data.resultCode);
+            Assert.Equal("5", Pos.Call(() => MSingleton.ApiRequest.cmk043_order_view(MUserInfo.UId, MUserInfo.UIdx, other.data.od_idx)).data.data.od_status);
         }
 
         [Fact]
         public void SocketAuthenticatesAndDeliversANewOrder()
         {
-            LogIn();
-            Assert.True(Call(() => MSingleton.ConnectManager.ConnectAsync()));
+            Pos.LogIn();
+            Assert.True(Pos.Call(() => MSingleton.ConnectManager.ConnectAsync()));
             Ui.WaitFor(() => _pos.Server.SocketSessions("1003") > 0);
 
             var order = _pos.Server.CreateOrder("2001");

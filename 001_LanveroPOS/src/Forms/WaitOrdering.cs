@@ -599,7 +599,7 @@ namespace Lanvero.POS.Forms
             var sb = new StringBuilder();
             foreach (var item in list)
             {
-                sb.AppendLine($"{item.od_regdate}  {item.od_num}  {MOrderList.GetOrderDeliveryTypeString(item.od_delivery_type.ToInteger())}  {item.od_total_amount.ToInteger():n0}원  {item.payment}");
+                sb.AppendLine($"{item.od_regdate}  {item.od_num}  {MOrderList.GetOrderDeliveryTypeString(item.od_delivery_type.ToInteger())}  {item.od_total_amount.ToInteger():n0}원  {item.payment}" + (item.od_status == "5" ? "  (취소)" : ""));
             }
             sb.AppendLine("────────────────────────");
             sb.AppendLine($"{list.Count}건, 합계 {list.Where(x => x.od_status == "4").Sum(x => x.od_total_amount.ToInteger()):n0}원");
