@@ -368,6 +368,7 @@ public partial class PopUpScreen : Form
             button119.TabIndex = 10;
             button119.Text = "확인";
             button119.UseVisualStyleBackColor = false;
+            button119.Click += new EventHandler(button119_Click);
             button120.BackColor = Color.FromArgb(234, 234, 236);
             button120.FlatAppearance.BorderColor = Color.FromArgb(234, 234, 236);
             button120.FlatAppearance.MouseDownBackColor = Color.FromArgb(234, 234, 236);

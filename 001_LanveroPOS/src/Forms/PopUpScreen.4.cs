@@ -629,6 +629,7 @@ namespace Lanvero.POS.Forms
                     break;
                 case 29:
                     checkDeliveryCallListPop.Visible = true;
+                    setDeliveryCallList();
                     break;
                 case 30:
                     updatePanelPop.Visible = true;

@@ -40,6 +40,7 @@ namespace Lanvero.POS.Forms
         private StoreDetails _store_details;
         private PrinterAdd _printer_add;
         private MDeliveryCompany.Delivery _selected_delivery;
+        private Button _delivery_add_button;
 
         public AlramDialog AlramLog { get; set; }
 
@@ -80,6 +81,7 @@ namespace Lanvero.POS.Forms
             }
             MOrderList.OrderList.CollectionChanged += OrderList_CollectionChanged;
             MSingleton.ConnectManager.WsReconnectEvent += ConnectManager_WsReconnectEvent;
+            MDeliveryCompany.UserDeliveryList.CollectionChanged += UserDeliveryList_CollectionChanged;
         }
 
         private void fontAssign()
@@ -225,6 +227,7 @@ namespace Lanvero.POS.Forms
                     order.data.PropertyChanged -= Order_PropertyChanged;
                 }
                 MSingleton.ConnectManager.WsReconnectEvent -= ConnectManager_WsReconnectEvent;
+                MDeliveryCompany.UserDeliveryList.CollectionChanged -= UserDeliveryList_CollectionChanged;
                 _clock_timer.Dispose();
                 _server_check_timer.Dispose();
                 components?.Dispose();
@@ -509,6 +512,7 @@ namespace Lanvero.POS.Forms
         private void btDeliveryCall_Click(object sender, EventArgs e)
         {
             OrderPopup(12);
+            ShowOrderDetail(_selected_order);
         }
 
         private async void btDeliveryCancel_Click(object sender, EventArgs e)
@@ -521,6 +525,22 @@ namespace Lanvero.POS.Forms
         private void btDeliveryHistory_Click(object sender, EventArgs e)
         {
             OrderPopup(29);
+        }
+
+        /// <summary>
+        /// 주문 타일의 배달 칸: 그 주문을 고르고 배달대행 호출(12), 호출한 주문이면 호출 내역(29)
+        /// </summary>
+        public void OrderPanelDeliveryClick(OrderPanel tile)
+        {
+            OrderPanel_Click(tile, EventArgs.Empty);
+            if (btDeliveryCall.Visible)
+            {
+                btDeliveryCall_Click(tile, EventArgs.Empty);
+            }
+            else if (btDeliveryHistory.Visible)
+            {
+                btDeliveryHistory_Click(tile, EventArgs.Empty);
+            }
         }
 
         #endregion
@@ -724,9 +744,26 @@ namespace Lanvero.POS.Forms
                     _selected_delivery = delivery;
                 });
             }
-            AddSettingsButton("+ 배달대행 추가", btDeliveryAdd_Click);
+            _delivery_add_button = AddSettingsButton("+ 배달대행 추가", btDeliveryAdd_Click);
             AddSettingsButton("메인 배달대행사로", btDeliveryMain_Click);
             AddSettingsButton("배달대행 삭제", btDeliveryRemove_Click);
+        }
+
+        // 배달대행 목록이 바뀌면 (소켓 6 다시 받기, 7 삭제) 보고 있는 배달대행 화면을 다시 그림 (소켓 수신 스레드에서 호출될 수 있음)
+        private void UserDeliveryList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDisposed || !IsHandleCreated)
+            {
+                return;
+            }
+
+            BeginInvoke(new Action(() =>
+            {
+                if (pnSettings.Visible && _delivery_add_button?.IsDisposed == false)
+                {
+                    btMenuDelivery_Click(sender, e);
+                }
+            }));
         }
 
         private void btDeliveryAdd_Click(object sender, EventArgs e)

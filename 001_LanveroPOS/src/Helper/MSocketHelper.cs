@@ -1171,7 +1171,7 @@ namespace Lanvero.POS.Helper
                         order.UpdateDeliveryStatus(status, callback.data.rider_arrive_time.ToInteger());
 
                         DateTime beforeDate = MStringHelper.ToDateTime(callback.data.rider_arrive_time, "yyyy-MM-dd HH:mm:ss");
-                        DateTime lastDate = GoogleTimer.Instance.CurrentDate;
+                        DateTime lastDate = GoogleTimer.Instance.CurrentTime;
                         TimeSpan ts = lastDate.Subtract(beforeDate);
                         int time = Math.Abs((int)ts.TotalMinutes);
                         MSingleton.ApiRequest.cmk108_alram_log_insert(callback.data.od_num, callback.data.od_idx, "배차 " + time.ToString() + "분 예정");

@@ -361,7 +361,7 @@ namespace Lanvero.POS.Data.Model
             if (isComplete)
             {
                 order.UpdateDeliveryStatus(deliveryIndex, "1");
-                order.data.od_delivery_receive_time = GoogleTimer.Instance.CurrentDate.ToString("yyyy-MM-dd HH:mm:ss");
+                order.data.od_delivery_receive_time = GoogleTimer.Instance.CurrentTime.ToString("yyyy-MM-dd HH:mm:ss");
                 var popup2 = new PopUpScreen(loginForm, 27, waitOrdering, -1, "", -1, null, "", null, order, null, 0);
                 popup2.SelectDeliveryIndex = deliveryIndex;
                 popup2.ShowPopupOnBlack(waitOrdering.Location, waitOrdering.Size, waitOrdering, true);
@@ -369,6 +369,7 @@ namespace Lanvero.POS.Data.Model
                 await MSingleton.ApiRequest.cmk108_alram_log_insert(order.data.od_num, od_idx, "배달 대행사 호출 성공 : " + parcel_name);
 
                 BroadcastOrder(od_idx, order.data.sp_idx);
+                return new MKResponse<bool> { success = true, data = true, message = "배달 대행사 호출 성공", error = 0 };
             }
             else
             {

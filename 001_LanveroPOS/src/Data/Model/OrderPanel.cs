@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Lanvero.POS.Class;
 using Lanvero.POS.Data.Entity;
+using Lanvero.POS.Forms;
 using Lanvero.POS.Helper;
 using Lanvero.POS.Properties;
 using static Lanvero.POS.Data.Model.MDeliveryCompany;
@@ -533,9 +534,8 @@ namespace Lanvero.POS.Data.Model
 
         private void deliveryLabel_Click(object sender, EventArgs e)
         {
-            int delivery_type = Order.data.od_delivery_type.ToInteger();
-            string courier = Order.data.dc_idx;
-            string delivery_status = Order.data.dor_status;
+            // 배달대행 호출 / 호출 내역: 메인 화면이 주문 상세의 버튼처럼 연다
+            (FindForm() as WaitOrdering)?.OrderPanelDeliveryClick(this);
         }
 
         protected override void Dispose(bool disposing)
