@@ -580,7 +580,6 @@ namespace Lanvero.POS.Controls
             this.pictureBox214.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.pictureBox214.TabIndex = 8;
             this.pictureBox214.TabStop = false;
-            this.pictureBox214.Visible = false;
             // 
             // pictureBox212
             // 
@@ -676,7 +675,6 @@ namespace Lanvero.POS.Controls
             this.pictureBox4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.pictureBox4.TabIndex = 68;
             this.pictureBox4.TabStop = false;
-            this.pictureBox4.Visible = false;
             this.pictureBox4.Click += new System.EventHandler(this.pictureBox4_Click);
             // 
             // PrinterAdd

@@ -99,6 +99,7 @@ namespace Lanvero.POS.Controls
             pChit.Text = this.print.ChitCount + "";
             pBill.Text = this.print.BillCount + "";
             pOriginPrint.Visible = this.print.PrintOrigin;
+            pStoreInfoPrint.Visible = this.print.PrintStoreDetail;
             pBoudRate.Text = this.print.PrintSerial.BaudRate.ToString() ;
             pPort.Text = (this.print.ConnectionType == ConnectionType.Serial ? this.print.PrintSerial.Port : this.print.PrintWindows.PrinterName);
             
@@ -149,6 +150,7 @@ namespace Lanvero.POS.Controls
             {
                 print.PrintStoreDetail = false;
             }
+            pStoreInfoPrint.Visible = false;
         }
 
         private void pictureBox4_Click(object sender, EventArgs e)
@@ -158,6 +160,7 @@ namespace Lanvero.POS.Controls
             {
                 print.PrintStoreDetail = true;
             }
+            pStoreInfoPrint.Visible = true;
         }
 
         private void btSlipPaper_Click(object sender, EventArgs e)

@@ -326,6 +326,7 @@ namespace Lanvero.POS.Forms
                     break;
                 case 8:
                     bill_2Pop.Visible = true;
+                    SetCountPictures();
                     try
                     {
                         // When selectedPrint is null, the panel shows with its pictures untouched.
@@ -376,6 +377,7 @@ namespace Lanvero.POS.Forms
                     break;
                 case 10:
                     bilPop.Visible = true;
+                    SetCountPictures();
                     try
                     {
                         if (selectedPrint != null)

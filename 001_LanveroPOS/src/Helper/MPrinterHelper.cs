@@ -11,6 +11,9 @@ namespace Lanvero.POS.Helper
         // LF : 줄 바꿈
         public static readonly string LineFeed = "\n";
 
+        // GS V 1 : 용지 자르기
+        public static readonly string PaperCut = "\x1D" + "V" + "\x01";
+
         /// <summary>
         /// GS ! n : 글자 크기 (가로, 세로 배율 1~8)
         /// </summary>

@@ -274,7 +274,7 @@ namespace Lanvero.POS.Data.Model
                 if (MUserInfo.UsePrint && !order.IsPrinted)
                 {
                     _logger.Info("주문 접수 후 프린트 출력 : " + order.data.od_num);
-                    MPrintSetting.Instance.PrintBillNew(order, GoogleTimer.Instance.CurrentDate, false);
+                    MPrintSetting.Instance.PrintBillNew(order, GoogleTimer.Instance.CurrentTime, false);
                     order.IsPrinted = true;
                 }
                 await MSingleton.ApiRequest.cmk108_alram_log_insert(order.data.od_num, od_idx, "주문을 접수하였습니다");
