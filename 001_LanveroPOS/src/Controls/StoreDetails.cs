@@ -67,15 +67,16 @@ namespace Lanvero.POS.Controls
 
             int[] DeliveryTypeValue = new int[5] { 0, 0, 0, 0, 0 };
             int idx = 0;
+            int deliveryType = shop.DeliveryType.ToInteger();
 
             for (int i = 10000; i >= 1;)
             {
 
-                int Dividing = shop.DeliveryType.ToInteger() / i;
+                int Dividing = deliveryType / i;
                 if (Dividing >= 1)
                 {
                     DeliveryTypeValue[idx] = Dividing;
-                    shop.DeliveryType = (shop.DeliveryType.ToInteger() - (Dividing * i)).ToString();
+                    deliveryType -= Dividing * i;
 
                     i = i / 10;
                     idx++;
@@ -85,7 +86,7 @@ namespace Lanvero.POS.Controls
                 else
 
                 {
-                    int remainder = shop.DeliveryType.ToInteger() % i;
+                    int remainder = deliveryType % i;
                     if (remainder>=0)
                     {
                         idx++;
@@ -102,6 +103,7 @@ namespace Lanvero.POS.Controls
 
             }
 
+            this.btDelivery.Visible = this.btWrap.Visible = this.btDeliveryVisit.Visible = this.btReservation.Visible = this.btTable.Visible = false;
             if (DeliveryTypeValue[0] == 1)
             {
                 this.btDelivery.Visible = true;
@@ -151,6 +153,8 @@ namespace Lanvero.POS.Controls
             button65.Font = MSystemFont.nfont_m_16;
             button66.Font = MSystemFont.nfont_m_16;
             button153.Font = MSystemFont.nfont_m_16;
+            // Mono는 테두리 칸(label1~5)을 글자 위에 쌓으므로 글자를 앞으로
+            foreach (var label in new[] { storeName, ownerNumber, ownerPhoneNumber, address, detailAddress }) label.BringToFront();
         }
 
         private async void button55_Click_1(object sender, EventArgs e)
@@ -224,12 +228,12 @@ namespace Lanvero.POS.Controls
         {
             try
             {
-                string sqlCommand = string.Format("SELECT sp_delivery_type FROM rb_shop_list WHERE sp_idx = {0}", shop.Index.ToInteger());
-                MVResponse<string> msdb = MSingleton.LanveroDB.FirstOrString(sqlCommand, "sp_delivery_type");
-                if (msdb.success)
+                // 매장의 현재 주문 종류 (예전 Access DB는 이전 후 없음)
+                _delivery_types = new int[5] { 0, 0, 0, 0, 0 };
+                if (shop.DeliveryType.IsNotEmpty())
                 {
 
-                    int DBDeliveryType = msdb.data.ToInteger();
+                    int DBDeliveryType = shop.DeliveryType.ToInteger();
 
                     int idx = 0;
 
@@ -317,6 +321,7 @@ namespace Lanvero.POS.Controls
                         DeliveryTypeValue++;
                     }
 
+                    shop.DeliveryType = DeliveryTypeValue.ToString();
                     return DeliveryTypeValue.ToString();
                 }
                 catch (Exception ex)
@@ -470,7 +475,7 @@ namespace Lanvero.POS.Controls
             {
                 if (InitialForm.WrapDiscount.IsNotEmpty())
                 {
-                    this.label82.Text = String.Format("{0:#,###}", InitialForm.WrapDiscount.ToInteger()) + "원";
+                    this.label82.Text = String.Format("{0:n0}", InitialForm.WrapDiscount.ToInteger()) + "원";
                 }
                 shop.PickupDisCount = PopUp.ReturnWrapDiscount.ToString();
                 await this.sendToserverShopStat("3", setDbOrderType("3"));
@@ -488,6 +493,7 @@ namespace Lanvero.POS.Controls
                 {
                     this.label83.Text = InitialForm.PeopleLimit + "인 초과 제한";
                 }
+                shop.ReservationPeopleCount = PopUp.ReturnPeopleLimit.ToString();
 
                 await this.sendToserverShopStat("4", setDbOrderType("4"));
 
@@ -502,6 +508,7 @@ namespace Lanvero.POS.Controls
 
             if (PopUp.is_origin_check)
             {
+                shop.Origin = OriginInfor;
                 await this.sendToserverShopStat("1", setDbOrderType("1"));
             }
         }
