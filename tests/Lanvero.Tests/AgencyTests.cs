@@ -25,9 +25,6 @@ namespace Lanvero.Tests
         {
             _pos = pos;
             MessageBoxes.Clear();
-            // the stub server answers on this process's thread pool, where the program's calls hold threads while they
-            // wait for it; Mono adds threads slowly on a busy machine, and a call then waits the 20 s of its timeout
-            ThreadPool.SetMinThreads(32, 32);
             // the member starts with no agency
             lock (_pos.Server.State) _pos.Server.State.links.Clear();
         }

@@ -34,6 +34,9 @@ namespace Lanvero.Tests
         {
             // %APPDATA% (DBClient's database) of this run
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", SettingsFolder);
+            // the stub server answers on this process's thread pool, where the program's calls (and the clock's web time
+            // check, every second) hold threads while they wait; Mono adds threads slowly, and a call then waits out its timeout
+            ThreadPool.SetMinThreads(200, 200);
             XmlConfigurator.Configure();
             ((Hierarchy)LogManager.GetRepository()).Root.AddAppender(ProgramLog);
             Server = new StubServer(18080, Path.Combine(StubFixture.BinFolder, "seed.json")) { Log = ServerLog.Enqueue };

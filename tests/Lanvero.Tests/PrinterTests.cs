@@ -67,7 +67,12 @@ namespace Lanvero.Tests
         private static object Private(object owner, string field) => owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 
         /// <summary>The main window this login opened (a login of an earlier test may still be opening one).</summary>
-        private static WaitOrdering MainWindowOf(LoginForm login) => Ui.Run(() => Application.OpenForms.OfType<WaitOrdering>().Single(f => Private(f, "_login_form") == login));
+        private static WaitOrdering MainWindowOf(LoginForm login)
+        {
+            WaitOrdering main = null;
+            Ui.WaitFor(() => (main = Ui.Run(() => Application.OpenForms.OfType<WaitOrdering>().SingleOrDefault(f => Private(f, "_login_form") == login))) != null);
+            return main;
+        }
 
         private static Control In(PrinterAdd settings, string name) => settings.Controls.Find(name, true)[0];
 

@@ -24,13 +24,6 @@ namespace Lanvero.Tests
     {
         private readonly PosFixture _pos;
 
-        static StoreTests()
-        {
-            // the clock's web time check (every second) blocks a pool thread on work that needs another pool thread;
-            // with threads added only slowly these pile up and the tests' HTTP calls wait behind them
-            System.Threading.ThreadPool.SetMinThreads(200, 200);
-        }
-
         public StoreTests(PosFixture pos)
         {
             _pos = pos;
