@@ -245,15 +245,8 @@ namespace Lanvero.POS.API
             {
                 var data = new NameValueCollection();
                 var url = MSingleton.ApiUrls.cmk014_board_list();
-                // 공지사항 읽음처리
-                if (StringExtenstions.IsEmpty(bd_idx))
-                {
-                    data["all_bd_idx"] = bd_idx;
-                }
-                else
-                {
-                    data["all_bd_idx"] = bd_idx.Substring(0, bd_idx.Length - 1); // 마지막 , 제거
-                }
+                // 공지사항 읽음처리 (받아 둔 글 번호들, 쉼표로 이어 붙인 그대로)
+                data["all_bd_idx"] = bd_idx;
                 data["bc_code"] = bc_code;
                 data["l_code"] = l_code;
 

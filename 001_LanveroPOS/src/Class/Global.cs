@@ -479,6 +479,7 @@ namespace Lanvero.POS.Class
 				var response = await Helper.MSingleton.ApiRequest.cmk118_frequent_list();
 				if (response.data.resultMsg == "ok")
 				{
+					return response.data.list?.FirstOrDefault();
 				}
 			}
 			catch (Exception ex)
@@ -496,6 +497,7 @@ namespace Lanvero.POS.Class
 				var response = await Helper.MSingleton.ApiRequest.cmk118_frequent_list(sp_idx);
 				if (response.data.resultMsg == "ok")
 				{
+					return response.data.default_shop_list?.FirstOrDefault(x => x.sp_idx == sp_idx);
 				}
 			}
 			catch (Exception ex)

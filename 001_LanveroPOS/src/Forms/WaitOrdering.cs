@@ -39,6 +39,8 @@ namespace Lanvero.POS.Forms
         // 설정 화면
         private StoreDetails _store_details;
         private PrinterAdd _printer_add;
+        private DCAndCoupon _dc_and_coupon;
+        private int _frequent_save = 5;
         private MDeliveryCompany.Delivery _selected_delivery;
 
         public AlramDialog AlramLog { get; set; }
@@ -116,6 +118,26 @@ namespace Lanvero.POS.Forms
             ShowOrderDetail(null);
             ShowNextNewOrder();
             _server_check_timer.Start();
+            await CheckUpdate();
+        }
+
+        /// <summary>
+        /// 서버에 새 빌드가 있으면 업데이트 안내(30): 업데이트하면(패처 실행) 프로그램을 닫습니다.
+        /// </summary>
+        private async Task CheckUpdate()
+        {
+            var response = await MSingleton.ApiRequest.cmk000_get_version_async();
+            if (!response.success || response.data.versionCode.ToInteger() <= LoginForm.WELVOTO_VERSION.Split('.').Last().ToInteger())
+            {
+                return;
+            }
+
+            var popup = new PopUpScreen(_login_form, 30, this, -1, "", -1, null, "", null, null, null, 0);
+            popup.ShowPopupOnBlack(Location, Size, this, true);
+            if (popup.DialogResult == DialogResult.OK)
+            {
+                Close();
+            }
         }
 
         /// <summary>
@@ -769,14 +791,112 @@ namespace Lanvero.POS.Forms
             }
         }
 
-        private void btMenuPromotion_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 프로모션: 매장마다 버튼 하나, 아래에 타임할인, 바로배달, 쿠폰, 스탬프
+        /// </summary>
+        private async void btMenuPromotion_Click(object sender, EventArgs e)
         {
-            // TODO: fill
+            _dc_and_coupon = _dc_and_coupon ?? new DCAndCoupon(_login_form);
+            ShowSettingsPage(_dc_and_coupon);
+            foreach (var shop in Shop.ShopList)
+            {
+                AddSettingsButton(shop.Name, async (s, ev) =>
+                {
+                    foreach (Control other in pnSettingsBar.Controls)
+                    {
+                        other.BackColor = other == s ? Color.FromArgb(255, 188, 47) : Color.White;
+                    }
+                    await _dc_and_coupon.SetShop(shop);
+                });
+            }
+            await _dc_and_coupon.SetShop(null);
         }
 
-        private void btMenuFrequent_Click(object sender, EventArgs e)
+        /// <summary>
+        /// 단골캐시백: 매장(여럿)과 적립률을 골라 설정(cmk119, 안내 32) 또는 중지(확인 33, cmk119), 설명(34), 이용약관(35)
+        /// </summary>
+        private async void btMenuFrequent_Click(object sender, EventArgs e)
         {
-            // TODO: fill
+            ShowSettingsPage(null);
+            foreach (var shop in Shop.ShopList)
+            {
+                var info = await MFrequent.GetFrequentInfo(shop.Index);
+                var button = AddSettingsButton($"{shop.Name}\r\n({(info?.fc_use == "Y" ? info.fc_save + "% 적립 중" : "미사용")})", (s, ev) =>
+                {
+                    ((Control)s).BackColor = ((Control)s).BackColor == Color.White ? Color.FromArgb(255, 188, 47) : Color.White;
+                });
+                button.Tag = shop;
+                button.Font = MSystemFont.nfont_m_12;
+            }
+            foreach (int save in new[] { 1, 2, 3, 5, 10 })
+            {
+                var button = AddSettingsButton($"적립률 {save}%", (s, ev) =>
+                {
+                    _frequent_save = save;
+                    foreach (Control other in pnSettingsBar.Controls.Cast<Control>().Where(x => x.Tag is int))
+                    {
+                        other.BackColor = other == s ? Color.FromArgb(255, 188, 47) : Color.White;
+                    }
+                }, save == _frequent_save);
+                button.Tag = save;
+            }
+            AddSettingsButton("단골캐시백 설정", btFrequentSet_Click);
+            AddSettingsButton("단골캐시백 중지", btFrequentStop_Click);
+            AddSettingsButton("단골캐시백 설명", (s, ev) => new PopUpScreen(_login_form, 34, this, -1, "", -1, null, "", null, null, null, 0).ShowPopupOnBlack(Location, Size, this, true));
+            AddSettingsButton("이용약관", (s, ev) => new PopUpScreen(_login_form, 35, this, -1, "", -1, null, "", null, null, null, 0).ShowPopupOnBlack(Location, Size, this, true));
+        }
+
+        /// <summary>
+        /// 고른 매장들 (없으면 안내)
+        /// </summary>
+        private List<Shop> FrequentShops()
+        {
+            var shops = pnSettingsBar.Controls.Cast<Control>().Where(x => x.Tag is Shop && x.BackColor != Color.White).Select(x => (Shop)x.Tag).ToList();
+            if (shops.Count == 0)
+            {
+                MessageBox.Show(this, "단골캐시백 매장을 선택해주세요.");
+            }
+            return shops;
+        }
+
+        /// <summary>
+        /// 고른 매장들의 단골캐시백을 고른 적립률로 켜거나(use) 끕니다 (cmk119). 서버가 거절하면 그 문구
+        /// </summary>
+        private async Task<bool> SetFrequent(List<Shop> shops, bool use)
+        {
+            var response = await MSingleton.ApiRequest.cmk119_frequent_set(string.Join(",", shops.Select(x => x.Index)), _frequent_save, use);
+            if (response.data.resultMsg != "ok")
+            {
+                MessageBox.Show(this, response.data.resultMsg);
+                return false;
+            }
+            return true;
+        }
+
+        private async void btFrequentSet_Click(object sender, EventArgs e)
+        {
+            var shops = FrequentShops();
+            if (shops.Count > 0 && await SetFrequent(shops, true))
+            {
+                new PopUpScreen(_login_form, 32, $"{shops[0].Name},{shops.Count},{_frequent_save}").ShowPopupOnBlack(Location, Size, this, true);
+                btMenuFrequent_Click(sender, e);
+            }
+        }
+
+        private async void btFrequentStop_Click(object sender, EventArgs e)
+        {
+            var shops = FrequentShops();
+            if (shops.Count == 0)
+            {
+                return;
+            }
+
+            var popup = new PopUpScreen(_login_form, 33, this, -1, "", -1, null, "", null, null, null, 0);
+            popup.ShowPopupOnBlack(Location, Size, this, true);
+            if (popup.DialogResult == DialogResult.OK && await SetFrequent(shops, false))
+            {
+                btMenuFrequent_Click(sender, e);
+            }
         }
 
         /// <summary>
