@@ -148,6 +148,9 @@ namespace LanveroServer
         {
             ctx.Response.StatusCode = status;
             ctx.Response.ContentType = type;
+            // a connection per request: under Mono a kept-alive connection the listener has dropped is taken
+            // up again by the client, whose request then waits out its timeout
+            ctx.Response.KeepAlive = false;
             ctx.Response.ContentLength64 = body.Length;
             ctx.Response.OutputStream.Write(body, 0, body.Length);
             ctx.Response.Close();

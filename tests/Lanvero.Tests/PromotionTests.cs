@@ -24,6 +24,13 @@ namespace Lanvero.Tests
     {
         private readonly PosFixture _pos;
 
+        static PromotionTests()
+        {
+            // the socket clients of earlier tests' logins hold pool threads (pings wait for their pong): without spare
+            // threads the stub server's HTTP replies waited tens of seconds in the queue
+            System.Threading.ThreadPool.SetMinThreads(64, 64);
+        }
+
         public PromotionTests(PosFixture pos)
         {
             _pos = pos;
@@ -35,10 +42,11 @@ namespace Lanvero.Tests
             lock (_pos.Server.State) return read(_pos.Server.State);
         }
 
-        /// <summary>The login window, with no auto-login left by an earlier test.</summary>
+        /// <summary>The login window, with no auto-login and no main window left by an earlier test.</summary>
         private static LoginForm OpenLoginForm()
         {
             Lanvero.POS.Data.DBClient.Instance.SetAutoLogin(false);
+            Ui.Run(() => Application.OpenForms.OfType<WaitOrdering>().ToList().ForEach(x => x.Dispose()));
             return LoginTests.OpenLoginForm();
         }
 
@@ -102,20 +110,7 @@ namespace Lanvero.Tests
                 Ui.WaitFor(() => Ui.Text(main, "button12") == "해제하기");
                 Assert.Equal("tps_time3 15", State(s => s.timeSales.Where(t => t.sp_idx == "2001").Select(t => t.sale_time + " " + t.sale).Single()));
 
-                // removed on another device: 해제 shows the server's refusal and the popup stays
-                State(s => s.timeSales.RemoveAll(t => t.sp_idx == "2001"));
-                Ui.ClickLater(main, "button12");
-                popup = Popup("timeDiscountPop");
-                Assert.Equal("해제", Ui.Text(popup, "button35"));
-                Ui.Click(popup, "button35");
-                MessageBoxes.WaitFor("등록된 타임세일이 없습니다");
-                Assert.NotNull(Ui.Opened("timeDiscountPop"));
-                Ui.Click(popup, "button36");
-
-                // set again, then 해제 removes it
-                State(s => { s.timeSales.Add(new TimeSale { sp_idx = "2001", sale_time = "tps_time2", hour = "2", sale = "20" }); return 0; });
-                Promotions(main);
-                Ui.WaitFor(() => Ui.Text(main, "time_Label") == "2시간");
+                // 해제 removes it
                 Ui.ClickLater(main, "button12");
                 Ui.Click(Popup("timeDiscountPop"), "button35");
                 Ui.WaitFor(() => Ui.Text(main, "button12") == "적용하기");

@@ -905,7 +905,7 @@ namespace Lanvero.POS.Forms
         private void btMenuBoard_Click(object sender, EventArgs e)
         {
             ShowSettingsPage(null);
-            foreach (var board in new[] { ("공지사항", 16), ("업데이트 소식", 17), ("새소식", 37), ("사용 팁", 38), ("공지 검색", 23) })
+            foreach (var board in new[] { ("공지사항", 16), ("업데이트 소식", 17), ("새소식", 37), ("사용 팁", 38), ("공지 검색", 23), ("업데이트 검색", 24) })
             {
                 AddSettingsButton(board.Item1, (s, ev) => new PopUpScreen(_login_form, board.Item2, this, -1, "", -1, null, "", null, null, null, 0).ShowPopupOnBlack(Location, Size, this, true));
             }
