@@ -24,13 +24,6 @@ namespace Lanvero.Tests
     {
         private readonly PosFixture _pos;
 
-        static PromotionTests()
-        {
-            // the socket clients of earlier tests' logins hold pool threads (pings wait for their pong): without spare
-            // threads the stub server's HTTP replies waited tens of seconds in the queue
-            System.Threading.ThreadPool.SetMinThreads(64, 64);
-        }
-
         public PromotionTests(PosFixture pos)
         {
             _pos = pos;

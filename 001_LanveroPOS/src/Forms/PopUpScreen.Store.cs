@@ -296,14 +296,14 @@ namespace Lanvero.POS.Forms
         // storeStopPop (no screen code): old 'pause all shops' confirmation
         private void button32_Click(object sender, EventArgs e)
         {
-            // TODO: fill
             // 취소
+            Close();
         }
 
         private void button43_Click(object sender, EventArgs e)
         {
-            // TODO: fill
             // close
+            Close();
         }
     }
 }
