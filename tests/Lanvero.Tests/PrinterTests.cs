@@ -70,7 +70,7 @@ namespace Lanvero.Tests
         private static WaitOrdering MainWindowOf(LoginForm login)
         {
             WaitOrdering main = null;
-            Ui.WaitFor(() => (main = Ui.Run(() => Application.OpenForms.OfType<WaitOrdering>().SingleOrDefault(f => Private(f, "_login_form") == login))) != null);
+            Ui.WaitFor(() => (main = Ui.Run(() => Application.OpenForms.OfType<WaitOrdering>().LastOrDefault(f => f.Visible && Private(f, "_login_form") == login))) != null);
             return main;
         }
 
