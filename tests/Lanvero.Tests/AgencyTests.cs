@@ -163,6 +163,8 @@ namespace Lanvero.Tests
         {
             OnTheMainWindow(false, main =>
             {
+                // screen 6 lists the catalogue (cmk100) that the window loads
+                Ui.WaitFor(() => MDeliveryCompany.DeliveryList.Count > 0);
                 Ui.Click(main, "btMenuDelivery");
                 var bar = Ui.Find<Control>(main, "pnSettingsBar");
                 ClickLater(Child(bar, "+ 배달대행 추가"));

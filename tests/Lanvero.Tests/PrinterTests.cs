@@ -217,6 +217,8 @@ namespace Lanvero.Tests
                 LoginTests.LogIn(login);
                 var main = MainWindowOf(login);
                 Ui.WaitFor(() => MSingleton.ConnectManager.IsConnected);
+                // the window's load, which ends by starting its server check, has shown the day's orders
+                Ui.WaitFor(() => ((System.Windows.Forms.Timer)Private(main, "_server_check_timer")).Enabled);
 
                 // a customer orders; its tile, 접수 and 접수 in its new-order popup print it
                 var order = _pos.Server.CreateOrder("2001");
