@@ -48,9 +48,10 @@ namespace Lanvero.Tests
                 Ui.WaitFor(() => (popup = Ui.Opened("newOrderPop")) != null);
 
                 // 접수: status 3 on the server, the confirmation (26), the tile moves to 처리중
+                var acceptShown = Ui.Watch(() => Ui.Opened("orderCheckPop") != null);
                 Ui.Click(popup, "btAcceptOrder");
                 Ui.WaitFor(() => ServerStatus(od_idx) == "3");
-                Ui.WaitFor(() => Ui.Opened("orderCheckPop") != null);
+                Ui.WaitFor(acceptShown);
                 Ui.WaitFor(() => Ui.Opened("orderCheckPop") == null);
                 Ui.Click(main, "btTabIng");
                 Ui.WaitFor(() => Tile(main, od_idx) != null);

@@ -119,10 +119,11 @@ namespace Lanvero.Tests
 
             Ui.Click(reject, "button19");
             Assert.Equal(Color.FromArgb(255, 188, 47), Ui.Run(() => Ui.Find<Button>(reject, "button19").BackColor));
+            var cancelShown = Ui.Watch(() => Ui.Opened("orderCancelCheckPop") != null);
             Ui.Click(reject, "btRejectComplete");
 
             // 28 shows and closes after 3 s, then the reject popup; the new-order popup follows as the order is no longer new
-            Ui.WaitFor(() => Ui.Opened("orderCancelCheckPop") != null);
+            Ui.WaitFor(cancelShown);
             Ui.WaitFor(() => !reject.Visible && popup.IsDisposed);
             Assert.Equal("5", ServerOrder(order.data.od_idx).od_status);
             Assert.Equal("3", ServerOrder(order.data.od_idx).od_cancel_type);

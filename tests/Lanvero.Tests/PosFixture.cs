@@ -45,6 +45,8 @@ namespace Lanvero.Tests
 
         public void Dispose()
         {
+            // no window is left to paint or to finalize while the test domain unloads
+            Ui.Run(() => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Dispose()));
             Server.Stop();
         }
     }
@@ -129,6 +131,22 @@ namespace Lanvero.Tests
                 Assert.True(waited < timeout, "the condition was not met in time");
                 Thread.Sleep(100);
             }
+        }
+
+        /// <summary>
+        /// Watches, on the UI thread from now on, for the condition to hold once: a popup that closes itself after
+        /// a few seconds may be gone before a wait from the test's thread looks.
+        /// </summary>
+        public static Func<bool> Watch(Func<bool> condition)
+        {
+            bool held = false;
+            Run(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) => { if (condition()) { held = true; timer.Dispose(); } };
+                timer.Start();
+            });
+            return () => held;
         }
 
         /// <summary>The control of the form found by its name.</summary>
