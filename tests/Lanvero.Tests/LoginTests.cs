@@ -1,4 +1,4 @@
-using System.IO;
+﻿using System.IO;
 using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
@@ -159,18 +159,29 @@ namespace Lanvero.Tests
             string probe = Path.Combine(MSingleton.ExecFolder, "PatchProbe.exe");
             StubFixture.WriteMarkerExe(probe);
             File.Delete(probe + ".started");
+            // auto-login is ticked, yet the POS that closes for the update does not log in
+            var login = OpenLoginForm();
+            LogIn(login, autoLogin: true);
+            CloseWindows(login);
+            string member = MUserInfo.UIdx;
             _pos.Server.State.versionCode = "2";
             try
             {
+                int logged = _pos.ServerLog.Count;
                 MUserInfo.UId = MUserInfo.UIdx = null;
                 var form = Ui.Run(() => { var f = new LoginForm(); f.Show(); return f; });
                 Ui.WaitFor(() => File.Exists(probe + ".started"));
                 Ui.WaitFor(() => form.IsDisposed);
                 Assert.Equal(LoginForm.WELVOTO_VERSION + "|1", File.ReadAllText(Path.Combine(MSingleton.ExecFolder, "version.txt")));
+                System.Threading.Thread.Sleep(2000);
+                Assert.DoesNotContain(_pos.ServerLog.Skip(logged), line => line.Contains("cmk008_get_member_info"));
+                Assert.False(MainWindowOpen());
             }
             finally
             {
                 _pos.Server.State.versionCode = "1";
+                MUserInfo.UIdx = member;
+                DBClient.Instance.SetAutoLogin(false);
             }
         }
 

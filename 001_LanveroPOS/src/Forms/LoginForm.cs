@@ -883,6 +883,7 @@ namespace Lanvero.POS.Forms
                             {
                                 Process.Start(new ProcessStartInfo { FileName = patchPath, Arguments = null });
                                 Close();
+                                return false;
                             }
                             else
                             {
