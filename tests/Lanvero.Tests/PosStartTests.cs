@@ -53,11 +53,14 @@ namespace Lanvero.Tests
             Assert.Equal(0, MSingleton.CfgHelper.GetInteger("No.Such.Key"));
             Assert.Equal("http://127.0.0.1:18080/welvoto/cmk006_login.php", MSingleton.ApiUrls.cmk006_login());
 
-            // Dpi mode: sizes less Environment.Auto.Scale.Dpi.Dimension (2)
+            // Dpi mode: sizes less Environment.Auto.Scale.Dpi.Dimension (2), in points; Font mode: in pixels,
+            // the fallback fonts (the embedded ones are placeholders here) as well
             MSystemFont.FontCreate(AutoScaleMode.Dpi);
             Assert.Equal(14f, MSystemFont.nfont_m_16.Size);
+            Assert.Equal(System.Drawing.GraphicsUnit.Point, MSystemFont.nfont_m_16.Unit);
             MSystemFont.FontCreate(AutoScaleMode.Font);
             Assert.Equal(16f, MSystemFont.nfont_m_16.Size);
+            Assert.Equal(System.Drawing.GraphicsUnit.Pixel, MSystemFont.nfont_m_16.Unit);
         }
     }
 }

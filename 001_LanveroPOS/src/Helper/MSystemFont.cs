@@ -176,8 +176,9 @@ namespace Lanvero.POS.Helper
         /// </summary>
         /// <param name="size">폰트 크기</param>
         /// <param name="style">폰트 스타일</param>
+        /// <param name="unit">그래픽 단위</param>
         /// <returns>Font 객체</returns>
-        private static Font GetDefaultFont(float size, FontStyle style = FontStyle.Regular)
+        private static Font GetDefaultFont(float size, FontStyle style, GraphicsUnit unit)
         {
             try
             {
@@ -196,17 +197,17 @@ namespace Lanvero.POS.Helper
                     // 시스템에 설치된 폰트인지 확인
                     if (FontFamily.Families.Any(f => f.Name.Equals(fontName, StringComparison.OrdinalIgnoreCase)))
                     {
-                        return new Font(fontName, size, style);
+                        return new Font(fontName, size, style, unit);
                     }
                 }
 
                 // 모든 선호 폰트가 없다면 시스템 기본 폰트 사용
-                return new Font(FontFamily.GenericSansSerif, size, style);
+                return new Font(FontFamily.GenericSansSerif, size, style, unit);
             }
             catch (Exception ex)
             {
                 Logger.Error($"기본 폰트 생성 실패: {ex.Message}", ex);
-                return new Font(FontFamily.GenericSansSerif, size, style);
+                return new Font(FontFamily.GenericSansSerif, size, style, unit);
             }
         }
 
@@ -433,37 +434,37 @@ namespace Lanvero.POS.Helper
         private static void CreateDefaultFonts(int size_adjust, GraphicsUnit graphics_unit)
         {
             // Regular 기본 폰트들
-            nfont_r_12 = GetDefaultFont(12 - size_adjust, FontStyle.Regular);
-            nfont_r_13 = GetDefaultFont(13 - size_adjust, FontStyle.Regular);
-            nfont_r_14 = GetDefaultFont(14 - size_adjust, FontStyle.Regular);
-            nfont_r_16 = GetDefaultFont(16 - size_adjust, FontStyle.Regular);
-            nfont_r_18 = GetDefaultFont(18 - size_adjust, FontStyle.Regular);
+            nfont_r_12 = GetDefaultFont(12 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_r_13 = GetDefaultFont(13 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_r_14 = GetDefaultFont(14 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_r_16 = GetDefaultFont(16 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_r_18 = GetDefaultFont(18 - size_adjust, FontStyle.Regular, graphics_unit);
 
             // Medium 기본 폰트들 (Regular 스타일 사용)
-            nfont_m_8 = GetDefaultFont(8 - size_adjust, FontStyle.Regular);
-            nfont_m_10 = GetDefaultFont(10 - size_adjust, FontStyle.Regular);
-            nfont_m_11 = GetDefaultFont(11 - size_adjust, FontStyle.Regular);
-            nfont_m_12 = GetDefaultFont(12 - size_adjust, FontStyle.Regular);
-            nfont_m_14 = GetDefaultFont(14 - size_adjust, FontStyle.Regular);
-            nfont_m_15 = GetDefaultFont(15 - size_adjust, FontStyle.Regular);
-            nfont_m_16 = GetDefaultFont(16 - size_adjust, FontStyle.Regular);
-            nfont_m_18 = GetDefaultFont(18 - size_adjust, FontStyle.Regular);
-            nfont_m_19 = GetDefaultFont(19 - size_adjust, FontStyle.Regular);
-            nfont_m_22 = GetDefaultFont(22 - size_adjust, FontStyle.Regular);
-            nfont_m_40 = GetDefaultFont(40 - size_adjust, FontStyle.Regular);
+            nfont_m_8 = GetDefaultFont(8 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_m_10 = GetDefaultFont(10 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_m_11 = GetDefaultFont(11 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_m_12 = GetDefaultFont(12 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_m_14 = GetDefaultFont(14 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_m_15 = GetDefaultFont(15 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_m_16 = GetDefaultFont(16 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_m_18 = GetDefaultFont(18 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_m_19 = GetDefaultFont(19 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_m_22 = GetDefaultFont(22 - size_adjust, FontStyle.Regular, graphics_unit);
+            nfont_m_40 = GetDefaultFont(40 - size_adjust, FontStyle.Regular, graphics_unit);
 
             // Bold 기본 폰트들
-            nfont_b_10 = GetDefaultFont(10 - size_adjust, FontStyle.Bold);
-            nfont_b_12 = GetDefaultFont(12 - size_adjust, FontStyle.Bold);
-            nfont_b_14 = GetDefaultFont(14 - size_adjust, FontStyle.Bold);
-            nfont_b_15 = GetDefaultFont(15 - size_adjust, FontStyle.Bold);
-            nfont_b_16 = GetDefaultFont(16 - size_adjust, FontStyle.Bold);
-            nfont_b_18 = GetDefaultFont(18 - size_adjust, FontStyle.Bold);
-            nfont_b_20 = GetDefaultFont(20 - size_adjust, FontStyle.Bold);
-            nfont_b_22 = GetDefaultFont(22 - size_adjust, FontStyle.Bold);
-            nfont_b_24 = GetDefaultFont(24 - size_adjust, FontStyle.Bold);
-            nfont_b_26 = GetDefaultFont(26 - size_adjust, FontStyle.Bold);
-            nfont_b_28 = GetDefaultFont(28 - size_adjust, FontStyle.Bold);
+            nfont_b_10 = GetDefaultFont(10 - size_adjust, FontStyle.Bold, graphics_unit);
+            nfont_b_12 = GetDefaultFont(12 - size_adjust, FontStyle.Bold, graphics_unit);
+            nfont_b_14 = GetDefaultFont(14 - size_adjust, FontStyle.Bold, graphics_unit);
+            nfont_b_15 = GetDefaultFont(15 - size_adjust, FontStyle.Bold, graphics_unit);
+            nfont_b_16 = GetDefaultFont(16 - size_adjust, FontStyle.Bold, graphics_unit);
+            nfont_b_18 = GetDefaultFont(18 - size_adjust, FontStyle.Bold, graphics_unit);
+            nfont_b_20 = GetDefaultFont(20 - size_adjust, FontStyle.Bold, graphics_unit);
+            nfont_b_22 = GetDefaultFont(22 - size_adjust, FontStyle.Bold, graphics_unit);
+            nfont_b_24 = GetDefaultFont(24 - size_adjust, FontStyle.Bold, graphics_unit);
+            nfont_b_26 = GetDefaultFont(26 - size_adjust, FontStyle.Bold, graphics_unit);
+            nfont_b_28 = GetDefaultFont(28 - size_adjust, FontStyle.Bold, graphics_unit);
         }
 
         public static void DisposeFonts()
