@@ -286,6 +286,8 @@ namespace LanveroServer
             }
             shop.sp_update = StubState.Now();
             Push(shop.mb_idx, new { type = "11", data = new { shop.sp_idx, shop.sp_sale_status, shop.sp_sale_status_type } });
+            // a pause for auto-cancelled orders (type 3) is also pushed as type 8, the forced pause the POS announces
+            if (!open && type == "3") Push(shop.mb_idx, new { type = "8", data = new[] { new { shop.mb_idx } } });
         }
 
         // timed pauses whose end has passed open again

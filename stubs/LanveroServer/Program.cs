@@ -91,7 +91,7 @@ namespace LanveroServer
                     server.ProgressDelivery(w[1], Num(2, 0), Num(3, 10));
                     break;
                 case "shop" when w.Length >= 3:
-                    server.SetShopSaleStatus(w[1], w[2] == "open", Arg(3, "1"), Num(4, 0));
+                    server.SetShopSaleStatus(w[1], w[2] == "open", Arg(3, "1"), Num(4, 30));
                     break;
                 case "orders":
                     lock (server.State)

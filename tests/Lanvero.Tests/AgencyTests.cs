@@ -122,8 +122,11 @@ namespace Lanvero.Tests
                 _pos.Server.ProgressDelivery(od_idx, 2, 15);
                 Ui.WaitFor(() => DeliveryLabel(Tile(main, od_idx)).Text == "배차 완료");
                 Ui.WaitFor(() => _pos.ServerLog.Any(x => x.Contains("pal_log=배차 14분 예정") || x.Contains("pal_log=배차 15분 예정")));
+                Assert.True(Ui.Run(() => Ui.Find<Button>(main, "btDeliveryCancel").Visible));
                 _pos.Server.ProgressDelivery(od_idx, 4);
                 Ui.WaitFor(() => DeliveryLabel(Tile(main, od_idx)).Text == "배달 중");
+                // the open detail follows the pickup at once: no more 호출 취소
+                Ui.WaitFor(() => !Ui.Run(() => Ui.Find<Button>(main, "btDeliveryCancel").Visible), 3000);
                 _pos.Server.ProgressDelivery(od_idx, 5);
                 Ui.WaitFor(() => MOrderList.GetOrder(od_idx).data.od_status == "4" && Tile(main, od_idx) == null);
                 Assert.Equal("4", ServerOrder(od_idx).od_status);

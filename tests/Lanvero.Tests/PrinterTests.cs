@@ -152,6 +152,10 @@ namespace Lanvero.Tests
                 Ui.Click(popup, "button107");
                 Ui.Run(() => Ui.Find<RadioButton>(popup, "radioButton9").PerformClick());
                 Save(popup, "button109");
+                // reopened, it marks the printer's rate, and 저장 keeps it
+                popup = OpenFrom(settings, "button146", "boardratePop");
+                Assert.True(Ui.Run(() => Ui.Find<RadioButton>(popup, "radioButton9").Checked));
+                Save(popup, "button109");
                 popup = OpenFrom(settings, "button147", "printPortChoosePop");
                 ClickControl(Ui.Find<PictureBox>(popup, "pictureBox6"));
                 Assert.Contains("PDF", Ui.Run(() => Ui.Find<ComboBox>(popup, "cbPrinters").Items.Cast<string>().ToList()));

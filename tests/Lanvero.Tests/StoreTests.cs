@@ -88,25 +88,24 @@ namespace Lanvero.Tests
                 Assert.Equal(shop.sp_addr1, In<Label>(details, "address").Text);
                 Assert.Equal($"{int.Parse(shop.sp_packing_discount):n0}원", In<Label>(details, "label82").Text);
                 Assert.Equal($"{shop.sp_reservation_people_cnt}인 초과 제한", In<Label>(details, "label83").Text);
+                // 배달 and 포장 are shown as the server has them, not switched on this page
                 Assert.True(Ui.Run(() => In<Button>(details, "btDelivery").Visible && In<Button>(details, "btWrap").Visible));
+                Assert.False(Ui.Run(() => In<Button>(details, "btDelivery").Enabled || In<Button>(details, "btWrap").Enabled));
 
-                // 포장 off: the other types stay as they are
-                Ui.Click(main, "btWrap");
-                Ui.WaitFor(() => ServerShop("2002").sp_delivery_type == "10110");
+                // 방문예약 off: the other types stay as they are
+                Ui.Click(main, "btReservation");
+                Ui.WaitFor(() => ServerShop("2002").sp_delivery_type == "11100");
 
                 // another shop and back: each shows its own types
                 OpenStore(main, "랜베로 치킨 역삼점");
-                Assert.True(Ui.Run(() => In<Button>(details, "btWrap").Visible));
+                Assert.False(Ui.Run(() => In<Button>(details, "btDeliveryVisit").Visible));
                 OpenStore(main, "랜베로 분식 선릉점");
-                Assert.False(Ui.Run(() => In<Button>(details, "btWrap").Visible));
-
-                // 포장 on again
-                Ui.Click(main, "button57");
-                Ui.WaitFor(() => ServerShop("2002").sp_delivery_type == "11110");
+                Assert.True(Ui.Run(() => In<Button>(details, "btDeliveryVisit").Visible && !In<Button>(details, "btReservation").Visible));
                 Assert.Equal("11000", ServerShop("2001").sp_delivery_type);
             }
             finally
             {
+                lock (_pos.Server.State) ServerShop("2002").sp_delivery_type = "11110";
                 LoginTests.CloseWindows(login);
             }
         }
@@ -282,32 +281,28 @@ namespace Lanvero.Tests
         }
 
         [Fact]
-        public void AutoCancelNoticeResumesTheShopsPausedByAutoCancel()
+        public void AutoCancelPauseOpensTheNoticeThatResumesTheShopsPausedByAutoCancel()
         {
-            MSystemFont.FontCreate(AutoScaleMode.Font);
-            Pos.LogIn();
-            _pos.Server.SetShopSaleStatus("2001", false, "3", 10);
-            _pos.Server.SetShopSaleStatus("2002", false, "1");
-            var saved = Shop.ShopList;
-            Shop.ShopList = Pos.Call(() => MSingleton.ApiRequest.cmk023_shop_list(MUserInfo.UIdx, "")).data.list.Select(x => new Shop(x)).ToList();
+            var login = OpenLoginForm();
             try
             {
-                var popup = Ui.Run(() =>
-                {
-                    var p = new PopUpScreen(null, 36, null, -1, "", -1, null, "", null, null, null, 0);
-                    p.ShowPopupOnBlack(Point.Empty, null, null, false);
-                    return p;
-                });
+                LogInToMainWindow(login);
+                _pos.Server.SetShopSaleStatus("2002", false, "1");
+                // the platform pauses 2001 for auto-cancelled orders: type 11, then type 8 opens the notice
+                _pos.Server.SetShopSaleStatus("2001", false, "3", 10);
+                PopUpScreen popup = null;
+                Ui.WaitFor(() => (popup = Ui.Opened("autoCancelPop")) != null);
+                Ui.WaitFor(() => Shop.ShopList.Single(x => x.Index == "2001").SaleStatusType == "3");
                 Ui.Click(popup, "btnAutoCancelRelase");
-                Ui.WaitFor(() => popup.IsDisposed);
+                Ui.WaitFor(() => !Ui.Run(() => popup.Visible));
                 Assert.Equal("SALE", ServerShop("2001").sp_sale_status);
                 Assert.Equal("STOP", ServerShop("2002").sp_sale_status);
             }
             finally
             {
-                Shop.ShopList = saved;
                 _pos.Server.SetShopSaleStatus("2001", true);
                 _pos.Server.SetShopSaleStatus("2002", true);
+                LoginTests.CloseWindows(login);
             }
         }
     }

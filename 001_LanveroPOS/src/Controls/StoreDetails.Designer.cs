@@ -437,6 +437,7 @@ namespace Lanvero.POS.Controls
             // 
             this.btWrap.BackColor = System.Drawing.Color.FromArgb(255, 188, 47);
             this.btWrap.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btWrap.Enabled = false;
             this.btWrap.FlatAppearance.BorderColor = System.Drawing.Color.White;
             this.btWrap.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btWrap.Image = global::Lanvero.POS.Properties.Resources.Icon_check1;
@@ -466,6 +467,7 @@ namespace Lanvero.POS.Controls
             // 
             this.btDelivery.BackColor = System.Drawing.Color.FromArgb(255, 188, 47);
             this.btDelivery.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btDelivery.Enabled = false;
             this.btDelivery.FlatAppearance.BorderColor = System.Drawing.Color.White;
             this.btDelivery.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btDelivery.Image = global::Lanvero.POS.Properties.Resources.Icon_check1;

@@ -103,6 +103,8 @@ namespace Lanvero.POS.Controls
 
             }
 
+            // 매장의 현재 주문 종류: 예전 Access DB가 값을 주지 않으면 getDbOrderType 뒤에도 이 값 그대로
+            _delivery_types = DeliveryTypeValue;
             this.btDelivery.Visible = this.btWrap.Visible = this.btDeliveryVisit.Visible = this.btReservation.Visible = this.btTable.Visible = false;
             if (DeliveryTypeValue[0] == 1)
             {
@@ -228,12 +230,14 @@ namespace Lanvero.POS.Controls
         {
             try
             {
-                // 매장의 현재 주문 종류 (예전 Access DB는 이전 후 없음)
-                _delivery_types = new int[5] { 0, 0, 0, 0, 0 };
-                if (shop.DeliveryType.IsNotEmpty())
+                // 예전 Access DB 파일이 없으면 (마이그레이션 후) 매장의 현재 주문 종류(_delivery_types) 그대로
+                if (!System.IO.File.Exists(System.IO.Path.Combine(MSingleton.ExecFolder, "Excluded", MSingleton.CfgHelper.GetString("Environment.Access.Data.Source")))) return;
+                string sqlCommand = string.Format("SELECT sp_delivery_type FROM rb_shop_list WHERE sp_idx = {0}", shop.Index.ToInteger());
+                MVResponse<string> msdb = MSingleton.LanveroDB.FirstOrString(sqlCommand, "sp_delivery_type");
+                if (msdb.success)
                 {
 
-                    int DBDeliveryType = shop.DeliveryType.ToInteger();
+                    int DBDeliveryType = msdb.data.ToInteger();
 
                     int idx = 0;
 

@@ -83,6 +83,7 @@ namespace Lanvero.POS.Forms
             }
             MOrderList.OrderList.CollectionChanged += OrderList_CollectionChanged;
             MSingleton.ConnectManager.WsReconnectEvent += ConnectManager_WsReconnectEvent;
+            MSingleton.ConnectManager.ShopForcedPauseEvent += ConnectManager_ShopForcedPauseEvent;
             MDeliveryCompany.UserDeliveryList.CollectionChanged += UserDeliveryList_CollectionChanged;
         }
 
@@ -249,6 +250,7 @@ namespace Lanvero.POS.Forms
                     order.data.PropertyChanged -= Order_PropertyChanged;
                 }
                 MSingleton.ConnectManager.WsReconnectEvent -= ConnectManager_WsReconnectEvent;
+                MSingleton.ConnectManager.ShopForcedPauseEvent -= ConnectManager_ShopForcedPauseEvent;
                 MDeliveryCompany.UserDeliveryList.CollectionChanged -= UserDeliveryList_CollectionChanged;
                 _clock_timer.Dispose();
                 _server_check_timer.Dispose();
@@ -281,6 +283,15 @@ namespace Lanvero.POS.Forms
             _disconnected_seconds = 0;
             _server_wait_popup?.Close();
             await LoadTodayOrders();
+        }
+
+        /// <summary>
+        /// 주문 자동취소로 매장이 일시정지되면 (소켓 type 8) 안내(36)를 띄웁니다. 해지하기는 그 매장들을 영업재개합니다.
+        /// </summary>
+        private void ConnectManager_ShopForcedPauseEvent(object sender, MRecievevArgs e)
+        {
+            _logger.Info("강제 일시중지: " + e.Data);
+            new PopUpScreen(_login_form, 36, this, -1, "", -1, null, "", null, null, null, 0).ShowPopupOnBlack(Location, Size, this, true);
         }
 
         #endregion

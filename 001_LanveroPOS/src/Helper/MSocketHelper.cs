@@ -108,6 +108,8 @@ namespace Lanvero.POS.Helper
 
         // 이벤트 정리
         public event EventHandler<MRecievevArgs> WsReconnectEvent;
+        // 강제 일시중지 (소켓 type 8): 메인 화면이 자동취소 일시정지 안내(36)를 띄웁니다
+        public event EventHandler<MRecievevArgs> ShopForcedPauseEvent;
 
         public MSocketHelper()
         {
@@ -1199,6 +1201,8 @@ namespace Lanvero.POS.Helper
                     _logger.Info($"잘못 된 배달 대행 상태 [ 주문 번호 : {callback.data.od_num} ]"); 
                     return;
                 }
+                // 메인 화면에 열린 주문 상세도 배달 대행 상태를 따릅니다
+                order.data.OnPropertyChanged("dor_status");
             }
             catch (Exception e)
             {
@@ -1265,6 +1269,7 @@ namespace Lanvero.POS.Helper
             {
                 // 강제 일시중지
                 CMK121 data = JsonConvert.DeserializeObject<CMK121>(recv_data.ToString());
+                InvokeOnUIThread(ShopForcedPauseEvent, new MRecievevArgs() { Data = recv_data.ToString() });
             }
             catch (Exception ex)
             {
