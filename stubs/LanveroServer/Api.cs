@@ -7,8 +7,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-using Newtonsoft.Json.Linq;
-
 namespace LanveroServer
 {
     public partial class StubServer
@@ -21,17 +19,11 @@ namespace LanveroServer
 
         private void AddApiRoutes()
         {
-            // login, member, logout
+            // login, member
             _routes["cmk004_hp_send_certify.php"] = SendSmsCode;
             _routes["cmk005_hp_certify.php"] = CheckSmsCode;
             _routes["cmk006_login.php"] = Login;
             _routes["cmk008_get_member_info.php"] = MemberInfo;
-            _routes["cmk007_logout.php"] = f =>
-            {
-                string uuid = F(f, "device_uuid");
-                State.logins.RemoveAll(l => uuid != "" && l.device_uuid == uuid);
-                return Ok("로그아웃 되었습니다");
-            };
 
             // shops
             _routes["cmk023_shop_list.php"] = f =>
@@ -89,13 +81,11 @@ namespace LanveroServer
                 o.data.od_cancel_type = F(f, "od_cancel_type");
                 return new { resultCode = "ok", resultMsg = "주문이 취소되었습니다" };
             };
-            Func<NameValueCollection, object> check = f =>
+            _routes["cmk059_order_check.php"] = f =>
             {
                 var o = OwnOrder(F(f, "mb_idx"), F(f, "od_idx"), F(f, "sp_idx"));
                 return new { resultCode = "1", resultMsg = "ok", o.data.od_status, o.data.od_delivery_time };
             };
-            _routes["cmk059_order_check.php"] = check;
-            _routes["cmk059_order_check_v1.php"] = check;
 
             // sales history
             _routes["cmk021_myhome_week_price.php"] = f =>
@@ -142,17 +132,6 @@ namespace LanveroServer
                 return new { resultCode = result, resultMsg = "ok", list };
             };
 
-            // a request for a friend rider (GET ?data=, the od_idx or JSON holding od_idx); replies MFR001
-            _routes["deliveryMissionInsert"] = f =>
-            {
-                string data = F(f, "data"), odIdx = data;
-                try { odIdx = (string)JObject.Parse(data)["od_idx"] ?? ""; } catch (Exception) { }
-                var o = State.orders.Find(x => x.data.od_idx == odIdx);
-                if (o == null) return new { result = false, result_text = "주문을 찾을 수 없습니다" };
-                if (o.data.od_status != "3") return new { result = false, result_text = "접수된 주문만 요청할 수 있습니다" };
-                State.missions.Add(new Mission { od_idx = odIdx, data = data, regdate = StubState.Now() });
-                return new { result = true, result_text = "요청되었습니다" };
-            };
         }
 
         // ---- login ----

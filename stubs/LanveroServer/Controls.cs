@@ -8,61 +8,28 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-using Newtonsoft.Json;
-
 namespace LanveroServer
 {
-    // what a customer orders; an empty items takes the shop's first two menu items with their first option
-    public class NewOrder
-    {
-        public string sp_idx = "";
-        public string type = "delivery";    // delivery | pickup, or an od_delivery_type 1–9 (1 delivery, 2 pickup)
-        public string pay_type = "1";       // 1, 2 paid online; 3, 4 paid on the spot
-        public string addr1 = "서울특별시 강남구 역삼동 123-45", addr2 = "서울특별시 강남구 테헤란로 123", addr3 = "101동 1001호";
-        public string hp = "010-9876-5432", msg = "", rider_msg = "";
-        public int? delivery_amount;        // default 3000 for delivery, 0 otherwise
-        public List<OrderItem> items = new List<OrderItem>();
-    }
-
-    public class OrderItem
-    {
-        public string name = "";
-        public int price, cnt = 1;
-        public List<OrderItemOption> options = new List<OrderItemOption>();
-    }
-
-    public class OrderItemOption
-    {
-        public string group = "", name = "";
-        public int price;
-    }
-
     public partial class StubServer
     {
-        public Order CreateOrder(string sp_idx, string type = "delivery") => CreateOrder(new NewOrder { sp_idx = sp_idx, type = type });
-
-        // a customer's order: status 1, unique od_idx and od_num, pushed as type 1.
+        // a customer's order of the shop's first two menu items with their first option: status 1, unique od_idx
+        // and od_num, pushed as type 1. type: delivery | pickup, or an od_delivery_type 1–9 (1 delivery, 2 pickup).
         // The shop must be open and take the type (sp_delivery_type digit 10000 delivery, 1000 pickup).
-        public Order CreateOrder(NewOrder req)
+        public Order CreateOrder(string sp_idx, string type = "delivery")
         {
             lock (State)
             {
-                var shop = State.shops.Find(s => s.sp_idx == req.sp_idx) ?? throw new StubError("-1", "매장을 찾을 수 없습니다: " + req.sp_idx);
-                string type = req.type == "delivery" ? "1" : req.type == "pickup" ? "2" : req.type;
+                var shop = State.shops.Find(s => s.sp_idx == sp_idx) ?? throw new StubError("-1", "매장을 찾을 수 없습니다: " + sp_idx);
+                string requested = type;
+                type = type == "delivery" ? "1" : type == "pickup" ? "2" : type;
                 if (!Regex.IsMatch(type ?? "", "^[1-9]$"))
-                    throw new StubError("-1", "주문 유형이 올바르지 않습니다: " + req.type);
+                    throw new StubError("-1", "주문 유형이 올바르지 않습니다: " + requested);
                 if (shop.sp_sale_status != "SALE")
                     throw new StubError("-1", "영업중인 매장이 아닙니다");
                 int digit = type == "1" ? 10000 : type == "2" ? 1000 : 0;
                 if (digit != 0 && ToInt(shop.sp_delivery_type) / digit % 10 != 1)
                     throw new StubError("-1", type == "1" ? "배달 주문을 받지 않는 매장입니다" : "포장 주문을 받지 않는 매장입니다");
-
-                var items = req.items != null && req.items.Count > 0 ? req.items : shop.menu.Take(2).Select(m => new OrderItem
-                {
-                    name = m.sb_name, price = m.sb_price,
-                    options = m.options.Take(1).Select(o => new OrderItemOption { group = o.sbl_group_name, name = o.sbl_name, price = o.sbl_price }).ToList()
-                }).ToList();
-                if (items.Count == 0 || items.Any(i => i.cnt < 1 || i.price < 0 || i.name == ""))
+                if (shop.menu.Count == 0)
                     throw new StubError("-1", "주문 메뉴가 올바르지 않습니다");
 
                 string now = StubState.Now();
@@ -72,44 +39,38 @@ namespace LanveroServer
                 d.od_num = DateTime.Now.ToString("yyMMdd") + d.od_idx;
                 d.od_status = "1";
                 d.mb_idx = "0";
-                d.mb_id = "customer" + Phone(req.hp).Substring(Math.Max(0, Phone(req.hp).Length - 4));
+                d.mb_id = "customer5432";
                 d.sp_idx = shop.sp_idx;
                 d.sp_mb_idx = shop.mb_idx;
                 d.od_title = shop.sp_name;
                 d.od_delivery_type = type;
-                d.od_pay_type = req.pay_type;
-                d.od_paymethod = req.pay_type == "1" || req.pay_type == "2" ? "바로결제" : "만나서결제";
-                d.od_hp = req.hp;
-                d.od_msg = req.msg;
-                d.od_rider_memo = req.rider_msg;
+                d.od_pay_type = "1";
+                d.od_paymethod = "바로결제";
+                d.od_hp = "010-9876-5432";
                 if (type != "2")
                 {
-                    d.od_addr1 = req.addr1;
-                    d.od_addr2 = req.addr2;
-                    d.od_addr3 = req.addr3;
+                    d.od_addr1 = "서울특별시 강남구 역삼동 123-45";
+                    d.od_addr2 = "서울특별시 강남구 테헤란로 123";
+                    d.od_addr3 = "101동 1001호";
                 }
-                d.od_regdate = now;
-                d.od_paydate = req.pay_type == "1" || req.pay_type == "2" ? now : "";
+                d.od_regdate = d.od_paydate = now;
 
                 int amount = 0;
-                foreach (var item in items)
+                foreach (var menu in shop.menu.Take(2))
                 {
-                    var menu = shop.menu.Find(m => m.sb_name == item.name);
-                    var line = new OrderLine { odl_idx = State.NewIdx(), od_idx = d.od_idx, sb_idx = menu?.sb_idx ?? State.NewIdx(), sp_idx = shop.sp_idx, sb_name = item.name, sb_cnt = item.cnt.ToString(), sb_price = item.price, odl_regdate = now };
-                    int n = 0;
-                    foreach (var opt in item.options ?? new List<OrderItemOption>())
+                    var line = new OrderLine { odl_idx = State.NewIdx(), od_idx = d.od_idx, sb_idx = menu.sb_idx, sp_idx = shop.sp_idx, sb_name = menu.sb_name, sb_cnt = "1", sb_price = menu.sb_price, odl_regdate = now };
+                    foreach (var opt in menu.options.Take(1))
                     {
-                        var known = menu?.options.Find(m => m.sbl_name == opt.name);
                         line.option.Add(new OrderOption
                         {
-                            sbl_idx = State.NewIdx(), sb_idx = line.sb_idx, ssb_idx = known?.ssb_idx ?? State.NewIdx(), sbl_num = (++n).ToString(),
-                            sbl_group_name = opt.group, sbl_name = opt.name, sbl_price = opt.price.ToString(), sbl_regdate = now
+                            sbl_idx = State.NewIdx(), sb_idx = line.sb_idx, ssb_idx = opt.ssb_idx, sbl_num = "1",
+                            sbl_group_name = opt.sbl_group_name, sbl_name = opt.sbl_name, sbl_price = opt.sbl_price.ToString(), sbl_regdate = now
                         });
                     }
                     o.data_sub.Add(line);
-                    amount += (item.price + (item.options ?? new List<OrderItemOption>()).Sum(x => x.price)) * item.cnt;
+                    amount += menu.sb_price + menu.options.Take(1).Sum(x => x.sbl_price);
                 }
-                int delivery = type == "2" ? 0 : req.delivery_amount ?? (type == "1" ? 3000 : 0);
+                int delivery = type == "1" ? 3000 : 0;
                 int packing = type == "2" ? Math.Min(ToInt(shop.sp_packing_discount), amount) : 0; // the shop's pickup discount
                 d.od_amount = amount.ToString();
                 d.od_delivery_amount = delivery.ToString();
@@ -189,22 +150,10 @@ namespace LanveroServer
 
         private void AddControlRoutes()
         {
-            // sp_idx, type, pay_type, addr1–3, hp, msg, rider_msg, delivery_amount, items (JSON list of
-            // {name, price, cnt, options:[{group, name, price}]})
+            // sp_idx, type
             _routes["stub/order_create"] = f =>
             {
-                var req = new NewOrder { sp_idx = F(f, "sp_idx") };
-                if (f["type"] != null) req.type = f["type"];
-                if (f["pay_type"] != null) req.pay_type = f["pay_type"];
-                if (f["addr1"] != null) req.addr1 = f["addr1"];
-                if (f["addr2"] != null) req.addr2 = f["addr2"];
-                if (f["addr3"] != null) req.addr3 = f["addr3"];
-                if (f["hp"] != null) req.hp = f["hp"];
-                req.msg = F(f, "msg");
-                req.rider_msg = F(f, "rider_msg");
-                if (int.TryParse(F(f, "delivery_amount"), out int fee)) req.delivery_amount = fee;
-                if (F(f, "items") != "") req.items = JsonConvert.DeserializeObject<List<OrderItem>>(F(f, "items"));
-                var o = CreateOrder(req);
+                var o = CreateOrder(F(f, "sp_idx"), f["type"] ?? "delivery");
                 return new { resultCode = "1", resultMsg = "ok", o.data, o.data_sub };
             };
             _routes["stub/order_status"] = f =>

@@ -2,7 +2,7 @@
 // It is a small working replacement for runs and tests here, bound to 127.0.0.1 only. Its state
 // starts from seed.json and is kept in memory:
 //   HTTP (port 18080): the updater's version check and update zip (real/lanvero_pos/…), and every
-//     call of the POS (welvoto/*.php, delivery/api/functions/*.php, wapi/deliveryMissionInsert): Api.cs,
+//     call of the POS (welvoto/*.php, delivery/api/functions/*.php): Api.cs,
 //     Agencies.cs, Promotions.cs.
 //   WebSocket (ports 8090, 8099, 8200–8209, path /): the POS's live feed: Sockets.cs.
 //   Its own controls, standing in for customers and delivery agencies: Controls.cs.
@@ -11,8 +11,7 @@
 //                          [--version 1.0.2 --version-code 2]
 //
 // Controls over HTTP (POST, form fields; reply {resultCode, resultMsg, …}, "-1" when a rule refuses):
-//   /stub/order_create       sp_idx, type delivery|pickup, [pay_type, addr1-3, hp, msg, rider_msg,
-//                            delivery_amount, items=[{"name","price","cnt","options":[{"group","name","price"}]}]]
+//   /stub/order_create       sp_idx, type delivery|pickup
 //   /stub/order_status       od_idx, status 2|3|4|5    (the customer or another platform)
 //   /stub/delivery_progress  od_idx, status 1|2|4|5|99, [minutes]   (the called agency)
 //   /stub/shop_status        sp_idx, status SALE|STOP, [type 1|2|3, minutes]

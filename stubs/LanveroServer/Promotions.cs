@@ -39,7 +39,10 @@ namespace LanveroServer
                 var shop = OwnShop(F(f, "mb_idx"), F(f, "sp_idx"));
                 if (State.rockets.Any(r => r.sp_idx == shop.sp_idx))
                     throw new StubError("-1", "이미 바로배달을 신청한 매장입니다");
-                State.rockets.Add(new Rocket { sp_idx = shop.sp_idx, rocket_time = "30", sp_rocket_time = StubState.Now(), rocket_count = "1" });
+                var rocket = new Rocket { sp_idx = shop.sp_idx, rocket_time = "30", sp_rocket_time = StubState.Now() };
+                State.rocketStarts.Add(rocket);
+                rocket.rocket_count = State.rocketStarts.Count(r => r.sp_idx == shop.sp_idx && r.sp_rocket_time.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"))).ToString();
+                State.rockets.Add(rocket);
                 return Rockets(shop.mb_idx, "바로배달이 신청되었습니다");
             };
             _routes["cmk026_rocket_delete.php"] = f =>

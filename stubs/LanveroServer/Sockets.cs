@@ -28,12 +28,6 @@ namespace LanveroServer
         private readonly BlockingCollection<(PosSession session, string text)> _outbox = new BlockingCollection<(PosSession, string)>();
         private Timer _pingTimer;
 
-        // the number of open sessions authenticated for a member
-        public int SocketSessions(string mbIdx)
-        {
-            lock (_wsSessions) return _wsSessions.Count(s => s.MbIdx == mbIdx);
-        }
-
         private void StartSockets()
         {
             foreach (int port in WebSocketPorts ?? new int[0])

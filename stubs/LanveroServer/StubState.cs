@@ -29,10 +29,11 @@ namespace LanveroServer
         public List<Alarm> alarms { get; set; } = new List<Alarm>();
         public List<TimeSale> timeSales { get; set; } = new List<TimeSale>();
         public List<Rocket> rockets { get; set; } = new List<Rocket>();
+        // every start of 바로배달 (rocket_count counts a shop's starts of the day)
+        public List<Rocket> rocketStarts { get; set; } = new List<Rocket>();
         public List<Coupon> coupons { get; set; } = new List<Coupon>();
         public List<Stamp> stamps { get; set; } = new List<Stamp>();
         public List<Frequent> frequents { get; set; } = new List<Frequent>();
-        public List<Mission> missions { get; set; } = new List<Mission>();
         // SMS codes sent (cmk004) and phones verified (cmk005), by phone without dashes
         public Dictionary<string, SmsCode> smsCodes { get; set; } = new Dictionary<string, SmsCode>();
         public Dictionary<string, DateTime> smsVerified { get; set; } = new Dictionary<string, DateTime>();
@@ -172,12 +173,6 @@ namespace LanveroServer
     {
         public string fc_idx = "", mb_idx = "", sp_idx = "", fc_use = "N", fc_show = "Y", fc_save = "0";
         public string fc_regdate = "", fc_editdate = "", fc_start_day = "";
-    }
-
-    // a request sent to wapi/deliveryMissionInsert
-    public class Mission
-    {
-        public string od_idx = "", data = "", regdate = "";
     }
 
     public class SmsCode

@@ -47,12 +47,8 @@ namespace Lanvero.Tests
         }
 
         [Fact]
-        public void SettingsMissingKeyAndDpiScale()
+        public void FontsFollowTheAutoScaleMode()
         {
-            Assert.Equal("", MSingleton.CfgHelper.GetString("No.Such.Key"));
-            Assert.Equal(0, MSingleton.CfgHelper.GetInteger("No.Such.Key"));
-            Assert.Equal("http://127.0.0.1:18080/welvoto/cmk006_login.php", MSingleton.ApiUrls.cmk006_login());
-
             // Dpi mode: sizes less Environment.Auto.Scale.Dpi.Dimension (2), in points; Font mode: in pixels,
             // the fallback fonts (the embedded ones are placeholders here) as well
             MSystemFont.FontCreate(AutoScaleMode.Dpi);

@@ -177,14 +177,14 @@ namespace Lanvero.POS.Forms
         }
 
         // 25 newOrderPop: new-order popup
-        private void newOrderPop_Paint(object sender, PaintEventArgs e)
+        private void newOrderPop_Paint(object sender, PaintEventArgs e) => DrawPopupBorder(sender, e);
+
+        /// <summary>
+        /// 팝업 패널의 1px 테두리 (25 newOrderPop, 20 peopleSetPop, 17 updateInformationPop)
+        /// </summary>
+        private void DrawPopupBorder(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, newOrderPop.ClientRectangle,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid
-                                );
+            ControlPaint.DrawBorder(e.Graphics, ((Control)sender).ClientRectangle, Color.FromArgb(31, 34, 45), ButtonBorderStyle.Solid);
         }
 
         private async void btAcceptOrder_Click(object sender, EventArgs e)

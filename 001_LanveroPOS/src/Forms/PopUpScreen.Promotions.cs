@@ -212,15 +212,7 @@ namespace Lanvero.POS.Forms
         }
 
         // 17 updateInformationPop: update notes
-        private void updateInformationPop_Paint(object sender, PaintEventArgs e)
-        {
-            ControlPaint.DrawBorder(e.Graphics, updateInformationPop.ClientRectangle,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid
-                                );
-        }
+        private void updateInformationPop_Paint(object sender, PaintEventArgs e) => DrawPopupBorder(sender, e);
 
         private void button89_Click(object sender, EventArgs e)
         {
@@ -397,7 +389,6 @@ namespace Lanvero.POS.Forms
         // 30 updatePanelPop: update prompt
         private void button121_Click(object sender, EventArgs e)
         {
-            // close
             Close();
         }
 

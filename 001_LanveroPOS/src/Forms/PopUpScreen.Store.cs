@@ -222,15 +222,7 @@ namespace Lanvero.POS.Forms
         }
 
         // 20 peopleSetPop: reservation people limit
-        private void peopleSetPop_Paint(object sender, PaintEventArgs e)
-        {
-            ControlPaint.DrawBorder(e.Graphics, peopleSetPop.ClientRectangle,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid,
-                                Color.FromArgb(31, 34, 45), 1, ButtonBorderStyle.Solid
-                                );
-        }
+        private void peopleSetPop_Paint(object sender, PaintEventArgs e) => DrawPopupBorder(sender, e);
 
         private void button103_Click(object sender, EventArgs e)
         {

@@ -135,8 +135,7 @@ namespace Lanvero.POS.Forms
                 return;
             }
 
-            var popup = new PopUpScreen(_login_form, 30, this, -1, "", -1, null, "", null, null, null, 0);
-            popup.ShowPopupOnBlack(Location, Size, this, true);
+            var popup = ShowPopup(30);
             if (popup.DialogResult == DialogResult.OK)
             {
                 Close();
@@ -291,7 +290,7 @@ namespace Lanvero.POS.Forms
         private void ConnectManager_ShopForcedPauseEvent(object sender, MRecievevArgs e)
         {
             _logger.Info("강제 일시중지: " + e.Data);
-            new PopUpScreen(_login_form, 36, this, -1, "", -1, null, "", null, null, null, 0).ShowPopupOnBlack(Location, Size, this, true);
+            ShowPopup(36);
         }
 
         #endregion
@@ -511,9 +510,12 @@ namespace Lanvero.POS.Forms
             btDeliveryHistory.Visible = isDelivery && data.dc_idx.IsNotEmpty();
         }
 
-        private PopUpScreen OrderPopup(int popUpScreen)
+        /// <summary>
+        /// 이 화면 위에 팝업(popUpScreen, 주문 order)을 띄우고 닫힐 때까지 기다립니다
+        /// </summary>
+        private PopUpScreen ShowPopup(int popUpScreen, CMK055 order = null)
         {
-            var popup = new PopUpScreen(_login_form, popUpScreen, this, -1, "", -1, null, "", null, _selected_order, null, 0);
+            var popup = new PopUpScreen(_login_form, popUpScreen, this, -1, "", -1, null, "", null, order, null, 0);
             popup.ShowPopupOnBlack(Location, Size, this, true);
             return popup;
         }
@@ -525,7 +527,7 @@ namespace Lanvero.POS.Forms
 
         private void btReject_Click(object sender, EventArgs e)
         {
-            OrderPopup(3);
+            ShowPopup(3, _selected_order);
         }
 
         private async void btComplete_Click(object sender, EventArgs e)
@@ -539,12 +541,12 @@ namespace Lanvero.POS.Forms
 
         private void btCancel_Click(object sender, EventArgs e)
         {
-            OrderPopup(4);
+            ShowPopup(4, _selected_order);
         }
 
         private void btDeliveryCall_Click(object sender, EventArgs e)
         {
-            OrderPopup(12);
+            ShowPopup(12, _selected_order);
             ShowOrderDetail(_selected_order);
         }
 
@@ -557,7 +559,7 @@ namespace Lanvero.POS.Forms
 
         private void btDeliveryHistory_Click(object sender, EventArgs e)
         {
-            OrderPopup(29);
+            ShowPopup(29, _selected_order);
         }
 
         /// <summary>
@@ -613,6 +615,17 @@ namespace Lanvero.POS.Forms
             return button;
         }
 
+        /// <summary>
+        /// 누른 설정 버튼만 강조
+        /// </summary>
+        private void SelectSettingsButton(object pressed)
+        {
+            foreach (Control other in pnSettingsBar.Controls)
+            {
+                other.BackColor = other == pressed ? Color.FromArgb(255, 188, 47) : Color.White;
+            }
+        }
+
         private void btMenuOrder_Click(object sender, EventArgs e)
         {
             pnSettings.Visible = false;
@@ -638,8 +651,7 @@ namespace Lanvero.POS.Forms
         /// </summary>
         private void btMenuSales_Click(object sender, EventArgs e)
         {
-            var popup = new PopUpScreen(_login_form, 2, this, -1, "", -1, null, "", null, null, null, 0);
-            popup.ShowPopupOnBlack(Location, Size, this, true);
+            var popup = ShowPopup(2);
             if (popup.DialogResult != DialogResult.OK || popup.OrderSearchResult == null)
             {
                 return;
@@ -661,7 +673,7 @@ namespace Lanvero.POS.Forms
 
         private void btMenuShopStop_Click(object sender, EventArgs e)
         {
-            new PopUpScreen(_login_form, 1, this, -1, "", -1, null, "", null, null, null, 0).ShowPopupOnBlack(Location, Size, this, true);
+            ShowPopup(1);
         }
 
         /// <summary>
@@ -675,10 +687,7 @@ namespace Lanvero.POS.Forms
             {
                 AddSettingsButton(shop.Name, (s, ev) =>
                 {
-                    foreach (Control other in pnSettingsBar.Controls)
-                    {
-                        other.BackColor = other == s ? Color.FromArgb(255, 188, 47) : Color.White;
-                    }
+                    SelectSettingsButton(s);
                     _store_details.SetShop(shop);
                 });
             }
@@ -697,10 +706,7 @@ namespace Lanvero.POS.Forms
             {
                 var button = AddSettingsButton(print.Name, (s, ev) =>
                 {
-                    foreach (Control other in pnSettingsBar.Controls)
-                    {
-                        other.BackColor = other == s ? Color.FromArgb(255, 188, 47) : Color.White;
-                    }
+                    SelectSettingsButton(s);
                     _printer_add.setPrinter(MPrint.PrintList.FirstOrDefault(x => x.Name == ((Button)s).Text));
                 });
                 _login_form.PrinterBtns.Add(button);
@@ -719,8 +725,7 @@ namespace Lanvero.POS.Forms
 
         private void btPrinterAdd_Click(object sender, EventArgs e)
         {
-            var popup = new PopUpScreen(_login_form, 7, this, -1, "", -1, null, "", null, null, null, 0);
-            popup.ShowPopupOnBlack(Location, Size, this, true);
+            ShowPopup(7);
             DBClient.Instance.LoadUserPrinterSettings();
             btMenuPrinter_Click(sender, e);
         }
@@ -770,10 +775,7 @@ namespace Lanvero.POS.Forms
             {
                 AddSettingsButton($"{delivery.Alias} ({delivery.Name})" + (delivery.IsMain ? " ★" : ""), (s, ev) =>
                 {
-                    foreach (Control other in pnSettingsBar.Controls)
-                    {
-                        other.BackColor = other == s ? Color.FromArgb(255, 188, 47) : Color.White;
-                    }
+                    SelectSettingsButton(s);
                     _selected_delivery = delivery;
                 });
             }
@@ -801,7 +803,7 @@ namespace Lanvero.POS.Forms
 
         private void btDeliveryAdd_Click(object sender, EventArgs e)
         {
-            new PopUpScreen(_login_form, 6, this, -1, "", -1, null, "", null, null, null, 0).ShowPopupOnBlack(Location, Size, this, true);
+            ShowPopup(6);
             btMenuDelivery_Click(sender, e);
         }
 
@@ -850,10 +852,7 @@ namespace Lanvero.POS.Forms
             {
                 AddSettingsButton(shop.Name, async (s, ev) =>
                 {
-                    foreach (Control other in pnSettingsBar.Controls)
-                    {
-                        other.BackColor = other == s ? Color.FromArgb(255, 188, 47) : Color.White;
-                    }
+                    SelectSettingsButton(s);
                     await _dc_and_coupon.SetShop(shop);
                 });
             }
@@ -890,8 +889,8 @@ namespace Lanvero.POS.Forms
             }
             AddSettingsButton("단골캐시백 설정", btFrequentSet_Click);
             AddSettingsButton("단골캐시백 중지", btFrequentStop_Click);
-            AddSettingsButton("단골캐시백 설명", (s, ev) => new PopUpScreen(_login_form, 34, this, -1, "", -1, null, "", null, null, null, 0).ShowPopupOnBlack(Location, Size, this, true));
-            AddSettingsButton("이용약관", (s, ev) => new PopUpScreen(_login_form, 35, this, -1, "", -1, null, "", null, null, null, 0).ShowPopupOnBlack(Location, Size, this, true));
+            AddSettingsButton("단골캐시백 설명", (s, ev) => ShowPopup(34));
+            AddSettingsButton("이용약관", (s, ev) => ShowPopup(35));
         }
 
         /// <summary>
@@ -939,8 +938,7 @@ namespace Lanvero.POS.Forms
                 return;
             }
 
-            var popup = new PopUpScreen(_login_form, 33, this, -1, "", -1, null, "", null, null, null, 0);
-            popup.ShowPopupOnBlack(Location, Size, this, true);
+            var popup = ShowPopup(33);
             if (popup.DialogResult == DialogResult.OK && await SetFrequent(shops, false))
             {
                 btMenuFrequent_Click(sender, e);
@@ -955,7 +953,7 @@ namespace Lanvero.POS.Forms
             ShowSettingsPage(null);
             foreach (var board in new[] { ("공지사항", 16), ("업데이트 소식", 17), ("새소식", 37), ("사용 팁", 38), ("공지 검색", 23), ("업데이트 검색", 24) })
             {
-                AddSettingsButton(board.Item1, (s, ev) => new PopUpScreen(_login_form, board.Item2, this, -1, "", -1, null, "", null, null, null, 0).ShowPopupOnBlack(Location, Size, this, true));
+                AddSettingsButton(board.Item1, (s, ev) => ShowPopup(board.Item2));
             }
         }
 
