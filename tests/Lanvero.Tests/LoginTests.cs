@@ -26,8 +26,10 @@ namespace Lanvero.Tests
         /// <summary>A login window as the program opens it at its start, after its version check.</summary>
         public static LoginForm OpenLoginForm()
         {
-            // the member of an earlier login in this process is not there at a start
+            // the member of an earlier login in this process is not there at a start, nor an earlier test's windows
+            // (a popup a main window opened just before it was taken away)
             MUserInfo.UId = MUserInfo.UIdx = null;
+            Ui.Run(() => Application.OpenForms.Cast<Form>().Where(f => f is WaitOrdering || f is PopUpScreen || f is TranscParentForm || f is WizetForm).ToList().ForEach(f => f.Dispose()));
             var form = Ui.Run(() => { var f = new LoginForm(); f.Show(); return f; });
             Ui.WaitFor(() => form.Controls.Find("lbVersionInfor", true)[0].Text != "버전정보 ");
             return form;

@@ -39,7 +39,6 @@ namespace Lanvero.Tests
         private static LoginForm OpenLoginForm()
         {
             Lanvero.POS.Data.DBClient.Instance.SetAutoLogin(false);
-            Ui.Run(() => Application.OpenForms.OfType<WaitOrdering>().ToList().ForEach(x => x.Dispose()));
             return LoginTests.OpenLoginForm();
         }
 

@@ -43,7 +43,6 @@ namespace Lanvero.Tests
         private static LoginForm OpenLoginForm()
         {
             DBClient.Instance.SetAutoLogin(false);
-            Ui.Run(() => Application.OpenForms.Cast<Form>().Where(f => f is WaitOrdering || f is PopUpScreen || f is TranscParentForm).ToList().ForEach(f => f.Dispose()));
             return LoginTests.OpenLoginForm();
         }
 
