@@ -37,10 +37,6 @@ namespace Lanvero.POS.Controls {
 
             this.lbShopName.Font = MSystemFont.nfont_b_16;
             this.lbShopStopStatus.Font = MSystemFont.nfont_b_15;
-            // 한글은 대체 글꼴로 줄이 높아지고 글자가 높이에 들어가지 않으면 Mono가 그리지 않으므로, 상태 줄을 그 높이만큼 (줄도 그만큼 높게)
-            int statusHeight = TextRenderer.MeasureText("(곧 해제)", this.lbShopStopStatus.Font).Height + this.lbShopStopStatus.Padding.Vertical;
-            this.Height += statusHeight - this.lbShopStopStatus.Height;
-            this.lbShopStopStatus.Height = statusHeight;
 
             // 타이머를 초기화합니다.
             this.timer = new Timer();

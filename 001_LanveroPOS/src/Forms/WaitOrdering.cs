@@ -130,7 +130,8 @@ namespace Lanvero.POS.Forms
         private async Task CheckUpdate()
         {
             var response = await MSingleton.ApiRequest.cmk000_get_version_async();
-            if (!response.success || response.data.versionCode.ToInteger() <= LoginForm.WELVOTO_VERSION.Split('.').Last().ToInteger())
+            // 로그인의 버전 확인(PatchCheck)과 같이: 개발 빌드는 업데이트하지 않음
+            if (!response.success || MSingleton.IsDevelopment || response.data.versionCode.ToInteger() <= LoginForm.WELVOTO_VERSION.Split('.').Last().ToInteger())
             {
                 return;
             }

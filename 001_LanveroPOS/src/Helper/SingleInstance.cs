@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using log4net;
 
 namespace Lanvero.POS.Helper
 {
@@ -15,6 +16,8 @@ namespace Lanvero.POS.Helper
     {
         // 먼저 실행된 창을 앞으로 불러오는 메시지 (WM_APP + 1)
         public static readonly int WM_SHOWFIRSTINSTANCE = 0x8001;
+
+        private static readonly ILog _logger = LogManager.GetLogger(typeof(SingleInstance));
 
         private const int Port = 48231;
         private static TcpListener _listener;
@@ -29,8 +32,9 @@ namespace Lanvero.POS.Helper
                 _listener = new TcpListener(IPAddress.Loopback, Port);
                 _listener.Start();
             }
-            catch (SocketException)
+            catch (SocketException ex)
             {
+                _logger.Info("먼저 실행된 프로그램이 포트를 잡고 있습니다: " + ex.Message);
                 return false;
             }
 
@@ -50,8 +54,9 @@ namespace Lanvero.POS.Helper
                     client.Connect(IPAddress.Loopback, Port);
                 }
             }
-            catch (SocketException)
+            catch (SocketException ex)
             {
+                _logger.Warn("먼저 실행된 프로그램에 알리지 못했습니다", ex);
             }
         }
 
@@ -65,8 +70,9 @@ namespace Lanvero.POS.Helper
                     {
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    _logger.Info("중복 실행 대기 종료: " + ex.Message);
                     return;
                 }
 

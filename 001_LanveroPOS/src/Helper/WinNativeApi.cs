@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using log4net;
 
 namespace Lanvero.POS.Helper
 {
@@ -9,6 +10,8 @@ namespace Lanvero.POS.Helper
     /// </summary>
     public static class WinNativeApi
     {
+        private static readonly ILog _logger = LogManager.GetLogger(typeof(WinNativeApi));
+
         private const uint FLASHW_ALL = 3;
         private const uint FLASHW_TIMERNOFG = 12;
 
@@ -41,11 +44,13 @@ namespace Lanvero.POS.Helper
                 };
                 FlashWindowEx(ref info);
             }
-            catch (DllNotFoundException)
+            catch (DllNotFoundException ex)
             {
+                _logger.Info("창 깜빡임을 건너뜀 (user32 없음): " + ex.Message);
             }
-            catch (EntryPointNotFoundException)
+            catch (EntryPointNotFoundException ex)
             {
+                _logger.Info("창 깜빡임을 건너뜀 (FlashWindowEx 없음): " + ex.Message);
             }
         }
     }

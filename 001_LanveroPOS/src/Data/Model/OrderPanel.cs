@@ -534,6 +534,9 @@ namespace Lanvero.POS.Data.Model
 
         private void deliveryLabel_Click(object sender, EventArgs e)
         {
+            int delivery_type = Order.data.od_delivery_type.ToInteger();
+            string courier = Order.data.dc_idx;
+            string delivery_status = Order.data.dor_status;
             // 배달대행 호출 / 호출 내역: 메인 화면이 주문 상세의 버튼처럼 연다
             (FindForm() as WaitOrdering)?.OrderPanelDeliveryClick(this);
         }
