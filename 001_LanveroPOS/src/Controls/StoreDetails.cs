@@ -6,6 +6,7 @@ using Lanvero.POS.Forms;
 using Lanvero.POS.Helper;
 using System;
 using System.Drawing;
+using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Lanvero.POS.Class;
@@ -231,7 +232,10 @@ namespace Lanvero.POS.Controls
             try
             {
                 // 예전 Access DB 파일이 없으면 (마이그레이션 후) 매장의 현재 주문 종류(_delivery_types) 그대로
-                if (!System.IO.File.Exists(System.IO.Path.Combine(MSingleton.ExecFolder, "Excluded", MSingleton.CfgHelper.GetString("Environment.Access.Data.Source")))) return;
+                if (!File.Exists(Path.Combine(MSingleton.ExecFolder, "Excluded", MSingleton.CfgHelper.GetString("Environment.Access.Data.Source"))))
+                {
+                    return;
+                }
                 string sqlCommand = string.Format("SELECT sp_delivery_type FROM rb_shop_list WHERE sp_idx = {0}", shop.Index.ToInteger());
                 MVResponse<string> msdb = MSingleton.LanveroDB.FirstOrString(sqlCommand, "sp_delivery_type");
                 if (msdb.success)

@@ -426,7 +426,10 @@ namespace Lanvero.POS.Forms
                     boardratePop.Visible = true;
                     // 8, 10과 같이 프린터의 현재 전송속도를 표시
                     var currentBaudrate = groupBox1.Controls.OfType<RadioButton>().FirstOrDefault(x => x.Tag.ToString() == selectedPrint?.PrintSerial.BaudRate.ToString());
-                    if (currentBaudrate != null) currentBaudrate.Checked = true;
+                    if (currentBaudrate != null)
+                    {
+                        currentBaudrate.Checked = true;
+                    }
                     break;
                 case 12:
                     deliveryChoosePop.Visible = true;
