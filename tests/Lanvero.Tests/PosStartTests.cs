@@ -57,6 +57,8 @@ namespace Lanvero.Tests
             MSystemFont.FontCreate(AutoScaleMode.Font);
             Assert.Equal(16f, MSystemFont.nfont_m_16.Size);
             Assert.Equal(System.Drawing.GraphicsUnit.Pixel, MSystemFont.nfont_m_16.Unit);
+            // the Korean system font that the embedded Noto Sans CJK KR stands for (fonts-noto-cjk): Mono draws the calendar's days and the lists' items in it
+            Assert.Equal("Noto Sans CJK KR", MSystemFont.nfont_r_12.FontFamily.Name);
         }
     }
 }

@@ -176,6 +176,7 @@ namespace Lanvero.POS.Forms
             button91.Font = MSystemFont.nfont_b_22;
             button100.Font = MSystemFont.nfont_b_22;
             comboBox2.Font = MSystemFont.nfont_b_22;
+            comboBox3.Font = MSystemFont.nfont_r_12;
 
             label1.Font = MSystemFont.nfont_b_22;
             label11.Font = MSystemFont.nfont_b_14;

@@ -189,6 +189,7 @@ namespace Lanvero.POS.Helper
                     "Malgun Gothic",       // 같은 폰트의 영문 이름
                     "Microsoft YaHei",     // 중문/한글 지원 폰트
                     "Arial Unicode MS",    // Unicode 지원 폰트
+                    "Noto Sans CJK KR",    // 내장 폰트와 같은 한글 폰트
                     "Arial"                // 기본 폰트 (최후의 수단)
                 };
 
