@@ -118,9 +118,9 @@ namespace Lanvero.Tests
                 Ui.Click(history, "button119");
                 Ui.WaitFor(() => !history.Visible);
 
-                // the agency's pushes: rider in 15 minutes, picked up, delivered (the order is done)
+                // the agency's pushes: rider in 15 minutes (the tile counts them down), picked up, delivered (the order is done)
                 _pos.Server.ProgressDelivery(od_idx, 2, 15);
-                Ui.WaitFor(() => DeliveryLabel(Tile(main, od_idx)).Text == "배차 완료");
+                Ui.WaitFor(() => DeliveryLabel(Tile(main, od_idx)).Text == "15분" || DeliveryLabel(Tile(main, od_idx)).Text == "14분");
                 Ui.WaitFor(() => _pos.ServerLog.Any(x => x.Contains("pal_log=배차 14분 예정") || x.Contains("pal_log=배차 15분 예정")));
                 Assert.True(Ui.Run(() => Ui.Find<Button>(main, "btDeliveryCancel").Visible));
                 _pos.Server.ProgressDelivery(od_idx, 4);

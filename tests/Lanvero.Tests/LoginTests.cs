@@ -1,3 +1,5 @@
+using System.Configuration;
+using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
 using System.Linq;
@@ -88,6 +90,25 @@ namespace Lanvero.Tests
                 Assert.Equal("1003", MUserInfo.UIdx);
                 Assert.Equal("lanvero", DBClient.Instance.LoadMostRecentUserCredentials().UserId);
                 Ui.WaitFor(() => MSingleton.ConnectManager.IsConnected);
+
+                // the password is neither logged nor stored as typed, and the next start still fills it in
+                Assert.False(PosFixture.ProgramLog.Logged("mb_pass: 1234") || PosFixture.ProgramLog.Logged("mb_pass: 9999"));
+                using (var db = new SQLiteConnection($"Data Source={DBClient.DatabaseFilePath}"))
+                {
+                    db.Open();
+                    Assert.NotEqual("1234", new SQLiteCommand("SELECT user_password FROM users WHERE user_index = '1003'", db).ExecuteScalar());
+                }
+                Assert.Equal("1234", DBClient.Instance.LoadMostRecentUserCredentials().Password);
+
+                // saving the settings of a member already stored (as the migration does) saves them
+                int volume = MUserInfo.SoundVolume;
+                MUserInfo.SoundVolume = volume + 10;
+                Assert.True(DBClient.Instance.SaveUser());
+                MUserInfo.SoundVolume = 0;
+                DBClient.Instance.LoadUserSettings();
+                Assert.Equal(volume + 10, MUserInfo.SoundVolume);
+                MUserInfo.SoundVolume = volume;
+                DBClient.Instance.SaveUser();
             }
             finally
             {
@@ -139,14 +160,17 @@ namespace Lanvero.Tests
             System.Threading.Thread.Sleep(3000);
             Assert.False(MainWindowOpen());
 
-            // a login with the tick on: the next start logs in by itself (cmk008)
+            // a login with the tick on: the next start logs in by itself (cmk008, with the login's token)
             LogIn(form, autoLogin: true);
+            string token = MUserInfo.UToken;
             CloseWindows(form);
             form = OpenLoginForm();
             try
             {
                 Ui.WaitFor(MainWindowOpen);
                 Assert.Contains(_pos.ServerLog, line => line.Contains("cmk008_get_member_info"));
+                Assert.NotEmpty(token);
+                Assert.False(PosFixture.ProgramLog.Logged("AccessToken: " + token));
             }
             finally
             {
@@ -197,6 +221,22 @@ namespace Lanvero.Tests
                 Ui.Click(form, "button10");
                 Ui.Click(form, "button11");
                 Ui.WaitFor(() => _pos.ServerLog.Any(x => x.Contains("/stub/remote")) && _pos.ServerLog.Any(x => x.Contains("/stub/chat")));
+                // no browser in the settings: the fallback page is asked of the system, and a failure there is no crash
+                // (the settings the program reads, changed through Mono's configuration system)
+                var system = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                var settings = ((Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(system)).AppSettings.Settings;
+                string browser = settings["Execution.File.Browser.Chrome"].Value, fallback = settings["Web.Link.Chrome.Url"].Value;
+                settings["Execution.File.Browser.Chrome"].Value = "";
+                settings["Web.Link.Chrome.Url"].Value = "http://127.0.0.1:18080/stub/remote";
+                try
+                {
+                    Ui.Click(form, "button10");
+                }
+                finally
+                {
+                    settings["Execution.File.Browser.Chrome"].Value = browser;
+                    settings["Web.Link.Chrome.Url"].Value = fallback;
+                }
 
                 // minimise shows the widget; the widget brings the window back
                 Ui.Click(form, "btnWindowMin");

@@ -31,19 +31,25 @@ namespace Lanvero.Tests
         private static OrderPanel Tile(WaitOrdering main, string od_idx) =>
             Ui.Run(() => main.Controls.Find("tblOrderList", true)[0].Controls.OfType<OrderPanel>().FirstOrDefault(t => t.Order.data.od_idx == od_idx));
 
+        /// <summary>The main window after a login; a customer orders, and the socket's push brings the order's tile (신규).</summary>
+        private WaitOrdering NewOrderOnTheMainWindow(LoginForm login, out string od_idx)
+        {
+            LoginTests.LogIn(login);
+            var main = Ui.Run(() => Application.OpenForms.OfType<WaitOrdering>().Single(f => f.Visible));
+            Ui.WaitFor(() => MSingleton.ConnectManager.IsConnected);
+            string order = od_idx = _pos.Server.CreateOrder("2001").data.od_idx;
+            Ui.WaitFor(() => Tile(main, order) != null);
+            return main;
+        }
+
         [Fact]
         public void NewOrderAcceptCompleteLogAndHistory()
         {
             var login = LoginTests.OpenLoginForm();
             try
             {
-                LoginTests.LogIn(login);
-                var main = Ui.Run(() => Application.OpenForms.OfType<WaitOrdering>().Single(f => f.Visible));
-                Ui.WaitFor(() => MSingleton.ConnectManager.IsConnected);
-
-                // a customer orders: the socket's push brings the tile (신규) and the new-order popup
-                string od_idx = _pos.Server.CreateOrder("2001").data.od_idx;
-                Ui.WaitFor(() => Tile(main, od_idx) != null);
+                // a customer orders: the tile and the new-order popup
+                var main = NewOrderOnTheMainWindow(login, out string od_idx);
                 PopUpScreen popup = null;
                 Ui.WaitFor(() => (popup = Ui.Opened("newOrderPop")) != null);
 
@@ -78,6 +84,24 @@ namespace Lanvero.Tests
                 Ui.Click(dates, "button3");
                 Ui.WaitFor(() => Ui.Text(main, "lbDetailTitle").StartsWith("주문 내역"));
                 Assert.Contains(tile.Order.data.od_num, Ui.Text(main, "tbOrderDetail"));
+            }
+            finally
+            {
+                LoginTests.CloseWindows(login);
+            }
+        }
+
+        [Fact]
+        public void ATileFindsAStatusThatNoPushBrought()
+        {
+            var login = LoginTests.OpenLoginForm();
+            try
+            {
+                NewOrderOnTheMainWindow(login, out string od_idx);
+
+                // accepted on the platform while no push reaches the POS: the tile's status check (every 5 s) finds it
+                lock (_pos.Server.State) _pos.Server.State.orders.Single(o => o.data.od_idx == od_idx).data.od_status = "3";
+                Ui.WaitFor(() => MOrderList.GetOrder(od_idx).data.od_status == "3", 15000);
             }
             finally
             {

@@ -185,6 +185,11 @@ namespace Lanvero.Tests
                 Ui.WaitFor(() => cancel.IsDisposed);
                 Assert.Equal(DialogResult.Cancel, cancel.DialogResult);
 
+                // a popup shown again once closed: nothing shows, and no dimming form is left over the owner
+                Ui.Run(() => ok.ShowCheckPopup("프로그램 종료", "프로그램을 종료하시겠습니까?", false, false, 0, owner, false));
+                Ui.Run(() => cancel.ShowPopupOnBlack(Point.Empty, null, owner, false));
+                Assert.True(NoDimmingLeft());
+
                 var timed = Check(1);
                 Ui.WaitFor(() => timed.IsDisposed, 5000);
                 Assert.NotEqual(DialogResult.OK, timed.DialogResult);

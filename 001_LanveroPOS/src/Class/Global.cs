@@ -406,7 +406,8 @@ namespace Lanvero.POS.Class
 			StringBuilder strBui = new StringBuilder();
 			foreach (string key in collection.AllKeys)
 			{
-				string value = collection[key];
+				// 비밀번호와 접속 토큰은 로그에 남기지 않음
+				string value = key == "mb_pass" || key == "AccessToken" ? "****" : collection[key];
 				strBui.Append(string.Format("{0}: {1}, ", key, value));
 			}
 			if (strBui.Length > 2)

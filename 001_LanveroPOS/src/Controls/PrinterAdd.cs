@@ -129,8 +129,8 @@ namespace Lanvero.POS.Controls
             if (print != null && DBClient.Instance.SetPrintOrigin(print, false))
             {
                 print.PrintOrigin = false;
+                pOriginPrint.Visible = false;
             }
-            pOriginPrint.Visible = false;
         }
 
         private void pictureBox2_Click(object sender, EventArgs e)
@@ -139,8 +139,8 @@ namespace Lanvero.POS.Controls
             if (print != null && DBClient.Instance.SetPrintOrigin(print, true))
             {
                 print.PrintOrigin = true;
+                pOriginPrint.Visible = true;
             }
-            pOriginPrint.Visible = true;
         }
 
         private void pictureBox3_Click(object sender, EventArgs e)
@@ -149,8 +149,8 @@ namespace Lanvero.POS.Controls
             if (print != null && DBClient.Instance.SetPrintStoreDetail(print, false))
             {
                 print.PrintStoreDetail = false;
+                pStoreInfoPrint.Visible = false;
             }
-            pStoreInfoPrint.Visible = false;
         }
 
         private void pictureBox4_Click(object sender, EventArgs e)
@@ -159,8 +159,8 @@ namespace Lanvero.POS.Controls
             if (print != null && DBClient.Instance.SetPrintStoreDetail(print, true))
             {
                 print.PrintStoreDetail = true;
+                pStoreInfoPrint.Visible = true;
             }
-            pStoreInfoPrint.Visible = true;
         }
 
         private void btSlipPaper_Click(object sender, EventArgs e)
@@ -280,7 +280,7 @@ namespace Lanvero.POS.Controls
                         ArrayList printers = new ArrayList(PrinterSettings.InstalledPrinters);
                         foreach (string printerName in printers)
                         {
-                            if (select.Name == printerName)
+                            if (select.PrintWindows.PrinterName == printerName)
                             {
                                 Class.MPrintSetting.Instance.TestWindowsPrint(select);
                                 break;

@@ -158,9 +158,10 @@ namespace Lanvero.POS.Controls {
                     return;
                 }
 
-                this.lbShopName.Padding = new Padding(5, 8, 0, 0);
+                this.lbShopName.Padding = new Padding(5, 0, 0, 0);
                 this.lbShopStopStatus.Visible = false;
             } else {
+                this.lbShopName.Padding = new Padding(5, 0, 0, 0);
                 this.lbShopStopStatus.Visible = false;
             }
         }

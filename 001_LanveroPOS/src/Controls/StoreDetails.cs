@@ -483,7 +483,7 @@ namespace Lanvero.POS.Controls
             {
                 if (InitialForm.WrapDiscount.IsNotEmpty())
                 {
-                    this.label82.Text = String.Format("{0:#,###}", InitialForm.WrapDiscount.ToInteger()) + "원";
+                    this.label82.Text = String.Format("{0:n0}", InitialForm.WrapDiscount.ToInteger()) + "원";
                 }
                 shop.PickupDisCount = PopUp.ReturnWrapDiscount.ToString();
                 await this.sendToserverShopStat("3", setDbOrderType("3"));

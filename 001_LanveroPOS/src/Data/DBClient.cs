@@ -1,5 +1,7 @@
 using System;
 using System.Data.SQLite;
+using System.Security.Cryptography;
+using System.Text;
 using Lanvero.POS.Data.Model;
 using Lanvero.POS.Helper;
 
@@ -438,7 +440,7 @@ namespace Lanvero.POS.Data
                         MUserInfo.AutoLogin = reader.GetBoolean(reader.GetOrdinal("auto_login"));
                         MUserInfo.UIdx = reader.GetString(reader.GetOrdinal("user_index"));
                         MUserInfo.UId = reader.GetString(reader.GetOrdinal("user_id"));
-                        MUserInfo.UPass = reader.GetString(reader.GetOrdinal("user_password")) ?? "";
+                        MUserInfo.UPass = UnprotectPassword(reader.GetString(reader.GetOrdinal("user_password")));
                         MUserInfo.UName = reader.GetString(reader.GetOrdinal("user_name"));
                         MUserInfo.UloginType = reader.GetInt16(reader.GetOrdinal("login_type")).ToString();
                         MUserInfo.UHp = reader.GetString(reader.GetOrdinal("phone_number"));
@@ -485,7 +487,7 @@ namespace Lanvero.POS.Data
                     if (reader.Read())
                     {
                         string userId = reader.GetString(reader.GetOrdinal("user_id"));
-                        string password = reader.GetString(reader.GetOrdinal("user_password"));
+                        string password = UnprotectPassword(reader.GetString(reader.GetOrdinal("user_password")));
                         
                         FileHelper.Logger.Info($"가장 최근 사용자 자격 증명 로드 완료: {userId}");
                         return new UserCredentials(userId, password);
@@ -530,6 +532,29 @@ namespace Lanvero.POS.Data
         #region User CRUD Operations
 
         /// <summary>
+        /// 비밀번호를 현재 사용자 계정으로만 풀 수 있게 암호화 (DPAPI)
+        /// </summary>
+        private static string ProtectPassword(string password)
+        {
+            return string.IsNullOrEmpty(password) ? "" : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// 저장된 비밀번호 복호화 (암호화 전에 평문으로 저장된 값은 그대로)
+        /// </summary>
+        private static string UnprotectPassword(string stored)
+        {
+            try
+            {
+                return string.IsNullOrEmpty(stored) ? "" : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                return stored;
+            }
+        }
+
+        /// <summary>
         /// 사용자가 DB에 존재하는지 확인
         /// </summary>
         private bool IsUserExists(string userIndex)
@@ -569,7 +594,7 @@ namespace Lanvero.POS.Data
                 {
                     command.Parameters.AddWithValue("@user_index", MUserInfo.UIdx);
                     command.Parameters.AddWithValue("@user_id", MUserInfo.UId);
-                    command.Parameters.AddWithValue("@user_password", MUserInfo.UPass ?? "");
+                    command.Parameters.AddWithValue("@user_password", ProtectPassword(MUserInfo.UPass));
                     command.Parameters.AddWithValue("@user_name", MUserInfo.UName);
                     command.Parameters.AddWithValue("@login_type", MUserInfo.UloginType ?? "2");
                     command.Parameters.AddWithValue("@phone_number", MUserInfo.UHp);
@@ -596,14 +621,14 @@ namespace Lanvero.POS.Data
             { 
                 // 사용자 정보 저장
                 string queryUser = @"
-                    INSERT INTO users (user_index, user_id, user_password, user_name, login_type, phone_number, last_login_at) 
+                    INSERT OR IGNORE INTO users (user_index, user_id, user_password, user_name, login_type, phone_number, last_login_at) 
                     VALUES (@user_index, @user_id, @user_password, @user_name, @login_type, @phone_number, @last_login_at)";
 
                 using (SQLiteCommand commandUser = new SQLiteCommand(queryUser, _connection))
                 {
                     commandUser.Parameters.AddWithValue("@user_index", MUserInfo.UIdx);
                     commandUser.Parameters.AddWithValue("@user_id", MUserInfo.UId);
-                    commandUser.Parameters.AddWithValue("@user_password", MUserInfo.UPass ?? "");
+                    commandUser.Parameters.AddWithValue("@user_password", ProtectPassword(MUserInfo.UPass));
                     commandUser.Parameters.AddWithValue("@user_name", MUserInfo.UName);
                     commandUser.Parameters.AddWithValue("@login_type", MUserInfo.UloginType ?? "2");
                     commandUser.Parameters.AddWithValue("@phone_number", MUserInfo.UHp);
@@ -659,7 +684,7 @@ namespace Lanvero.POS.Data
                 {
                     command.Parameters.AddWithValue("@user_index", MUserInfo.UIdx);
                     command.Parameters.AddWithValue("@user_id", MUserInfo.UId);
-                    command.Parameters.AddWithValue("@user_password", MUserInfo.UPass ?? "");
+                    command.Parameters.AddWithValue("@user_password", ProtectPassword(MUserInfo.UPass));
                     command.Parameters.AddWithValue("@user_name", MUserInfo.UName);
                     command.Parameters.AddWithValue("@login_type", MUserInfo.UloginType ?? "2");
                     command.Parameters.AddWithValue("@phone_number", MUserInfo.UHp);
@@ -687,7 +712,7 @@ namespace Lanvero.POS.Data
                 using (SQLiteCommand command = new SQLiteCommand(query, _connection))
                 {
                     command.Parameters.AddWithValue("@user_index", MUserInfo.UIdx);
-                    command.Parameters.AddWithValue("@user_password", password);
+                    command.Parameters.AddWithValue("@user_password", ProtectPassword(password));
                     command.ExecuteNonQuery();
                 }
 

@@ -149,8 +149,8 @@ namespace Lanvero.POS.Data
 
 		public void Close() // 접속 종료
 		{
-			if (DbConnection.State == ConnectionState.Open)
-				DbConnection.Close();
+			if (_db_connection?.State == ConnectionState.Open)
+				_db_connection.Close();
 		}
 
 		public MVResponse<OleDbDataReader> SelectQuery(string query) // 테이블 SELECT 실행 (WHILE제작용으로 잔류)
@@ -496,6 +496,13 @@ namespace Lanvero.POS.Data
 					}
 				}
 				if (columnExists("InitProgramSet", "p_port") == false)
+				{
+					using (OleDbCommand cmd = new OleDbCommand("ALTER TABLE InitProgramSet ADD p_port varchar(200);", DbConnection))
+					{
+						cmd.ExecuteNonQuery();
+					}
+				}
+				else
 				{
 					using (OleDbCommand cmd = new OleDbCommand("ALTER TABLE InitProgramSet ALTER COLUMN p_port varchar(200);", DbConnection))
 					{

@@ -127,8 +127,11 @@ namespace Lanvero.POS.Data
                 _logger.Info("MigrationHelper initialized successfully");
                 _logger.Info("Starting database migration...");
 
-                // 1. 백업 생성
-                CreateBackup();
+                // 1. 백업 생성 (실패하면 기존 DB를 그대로 두고 중단)
+                if (!CreateBackup())
+                {
+                    return false;
+                }
 
                 // 2. 사용자 정보 마이그레이션
                if (!MigrateUserData())
@@ -167,20 +170,7 @@ namespace Lanvero.POS.Data
             {
                 _logger.Error("Migration failed with exception", ex);
 
-                // 예외 발생 시에도 DB 파일 삭제 시도
-                try
-                {
-                    if (File.Exists(_oldDbPath))
-                    {
-                        File.Delete(_oldDbPath);
-                        _logger.Info("Old database file deleted successfully");
-                    }
-                }
-                catch (Exception ex2)
-                {
-                    _logger.Error("Failed to delete old database", ex2);
-                }
-
+                // 예외 발생 시 기존 DB 파일은 다음 실행에서 다시 마이그레이션하도록 남김
                 return false;
             }
         }

@@ -353,7 +353,8 @@ namespace Lanvero.POS.Forms
                 button1.Enabled = true;
                 button3.Enabled = true;
 
-                button2.Enabled = true;
+                // 휴대폰 자동 로그인 체크는 인증번호 발송 뒤에만
+                button2.Enabled = VerifiedByPhone != 0;
 
                 phontbx.ReadOnly = false;
                 button9.Enabled = true;

@@ -882,10 +882,12 @@ namespace Lanvero.POS.Forms
             catch (ObjectDisposedException ex)
             {
                 _logger.Error("ShowPopupOnBlack 오류 발생", ex);
+                _transcParentForm?.Dispose();
             }
             catch (Exception ex)
             {
                 _logger.Error("ShowPopupOnBlack 예상치 못한 오류 발생", ex);
+                _transcParentForm?.Dispose();
             }
         }
 
@@ -937,10 +939,12 @@ namespace Lanvero.POS.Forms
             catch (ObjectDisposedException ex)
             {
                 _logger.Error("ShowPopupOnBlack 오류 발생", ex);
+                _transcParentForm?.Dispose();
             }
             catch (Exception ex)
             {
                 _logger.Error("ShowPopupOnBlack 예상치 못한 오류 발생", ex);
+                _transcParentForm?.Dispose();
             }
         }
     }

@@ -658,7 +658,8 @@ namespace Lanvero.POS.Helper
                     if (resultCode == "-1001")
                     {
                         _logger.Error($"인증 실패: {resultMsg} - 연결 종료");
-                        // 인증 실패시 연결 종료
+                        // 인증 실패시 연결 종료 (같은 토큰으로 다시 붙지 않도록 다음 Connect까지 타이머 정지)
+                        _reconnectTimer?.Change(Timeout.Infinite, Timeout.Infinite);
                         if (_socket != null && _socket.ReadyState == WebSocketState.Open)
                         {
                             _socket.Close();
@@ -829,6 +830,11 @@ namespace Lanvero.POS.Helper
                         _socket.OnMessage -= OnSocketMessage;
                         _socket.OnClose -= OnSocketClose;
                         _socket.OnError -= OnSocketError;
+
+                        if (_socket.ReadyState == WebSocketState.Open || _socket.ReadyState == WebSocketState.Connecting)
+                        {
+                            _socket.Close();
+                        }
                     }
                     catch { }
                     _socket = null;
@@ -1170,9 +1176,9 @@ namespace Lanvero.POS.Helper
                 {
                     if (callback.data.rider_arrive_time.IsNotEmpty())
                     {
-                        order.UpdateDeliveryStatus(status, callback.data.rider_arrive_time.ToInteger());
-
                         DateTime beforeDate = MStringHelper.ToDateTime(callback.data.rider_arrive_time, "yyyy-MM-dd HH:mm:ss");
+                        // 기사 도착 예정 시각(일시)을 주문 타일이 세는 분(배달 접수 시각부터)으로 저장
+                        order.UpdateDeliveryStatus(status, (int)beforeDate.Subtract(order.data.od_delivery_receive_time.ToDateTime()).TotalMinutes);
                         DateTime lastDate = GoogleTimer.Instance.CurrentTime;
                         TimeSpan ts = lastDate.Subtract(beforeDate);
                         int time = Math.Abs((int)ts.TotalMinutes);
@@ -1249,7 +1255,7 @@ namespace Lanvero.POS.Helper
                 var dc_idx = recv_data["data"]["dc_idx"].ToString();
                 var dsl_idx = recv_data["data"]["dsl_idx"].ToString();
 
-                var item = MDeliveryCompany.UserDeliveryList.FirstOrDefault(x => x.Index == dc_idx);
+                var item = MDeliveryCompany.UserDeliveryList.FirstOrDefault(x => x.Index == dc_idx && x.DslIndex == dsl_idx);
 
                 if (item == null)
                     return;

@@ -76,7 +76,14 @@ namespace Lanvero.POS.Helper
             {
                 if(startStatus == false)
                 {
-                    Process? p = Process.Start(MSingleton.CfgHelper.GetString("Web.Link.Chrome.Url"));
+                    try
+                    {
+                        Process? p = Process.Start(MSingleton.CfgHelper.GetString("Web.Link.Chrome.Url"));
+                    }
+                    catch (Exception e)
+                    {
+                        _logger.Error("", e);
+                    }
                 }
             }
 

@@ -185,7 +185,7 @@ namespace Patcher
                 if (!File.Exists(version_file))
                 {
                     Version v = Assembly.GetExecutingAssembly().GetName().Version;
-                    var version_txt = string.Format("{0}.{1}.{2}|{3}", v.Major, v.Build, v.Revision, v.Revision);
+                    var version_txt = string.Format("{0}.{1}.{2}|{3}", v.Major, v.Minor, v.Revision, v.Revision);
                     File.WriteAllText(version_file, version_txt);
                     _logger.Info("버전 파일 생성: " + version_txt);
                     return v.Revision;

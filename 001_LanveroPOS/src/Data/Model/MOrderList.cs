@@ -89,7 +89,8 @@ namespace Lanvero.POS.Data.Model
 
             lock (_lock)
             {
-                OrderList.Add(order);
+                if (!OrderList.Any((CMK055 x) => x.data.od_idx == order.data.od_idx))
+                    OrderList.Add(order);
             }
         }
 
@@ -135,7 +136,6 @@ namespace Lanvero.POS.Data.Model
             oldOrder.data.dor_status = newOrder.data.dor_status;
             oldOrder.data.od_delivery_time = newOrder.data.od_delivery_time;
             oldOrder.data.dc_idx = newOrder.data.dc_idx;
-            oldOrder.data.OdStatus = newOrder.data.OdStatus;
         }
 
         /// <summary>
@@ -205,6 +205,10 @@ namespace Lanvero.POS.Data.Model
         public static async Task<MKResponse<bool>> OrderAccept(LoginForm loginForm, WaitOrdering waitOrdering, string od_idx, int? deliveryTime = null)
         {
             var order = GetOrder(od_idx);
+            if (order == null)
+            {
+                return new MKResponse<bool> { success = false, data = false, message = "주문 찾을 수 없습니다.", error = 0 };
+            }
 
             try
             {
@@ -216,6 +220,8 @@ namespace Lanvero.POS.Data.Model
                         deliveryTime = MUserInfo.DefaultDeliveryTime;
                     else if (od_delivery_type == 2)
                         deliveryTime = MUserInfo.DefaultPickupTime;
+                    else if (deliveryTime == null)
+                        deliveryTime = MUserInfo.DefaultDeliveryTime;
                 }
 
                 order.PosAccept = true;

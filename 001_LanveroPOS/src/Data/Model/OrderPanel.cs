@@ -255,6 +255,7 @@ namespace Lanvero.POS.Data.Model
             _statusCheckTimer = new Timer();
             _statusCheckTimer.Interval = 5000; // 5초
             _statusCheckTimer.Tick += StatusCheckTimer_Tick;
+            _statusCheckTimer.Start();
         }
 
         private void Timer_Tick(object sender, EventArgs e)
@@ -361,14 +362,14 @@ namespace Lanvero.POS.Data.Model
                                 }
                                 else
                                 {
-                                    if (arrivedTime.AddDays(7) < currentTime || arrivedTime.AddDays(7) > currentTime)
+                                    if (arrivedTime.AddDays(7) < currentTime || arrivedTime.AddDays(-7) > currentTime)
                                     {
                                         this.deliveryLabel.Text = "곧 도착";
                                     }
                                     else
                                     {
-                                        int remainingTime = Math.Abs((int)currentTime.Subtract(arrivedTime).TotalMinutes) - cth_time;
-                                        this.deliveryLabel.Text = remainingTime > 0 ? remainingTime.ToMinutes() + "분" : "곧 도착";
+                                        int remainingTime = cth_time - Math.Abs((int)currentTime.Subtract(arrivedTime).TotalMinutes);
+                                        this.deliveryLabel.Text = remainingTime > 0 ? remainingTime.ToMinutes() : "곧 도착";
                                     }
                                     this.deliveryLabel.BackColor = Color.FromArgb(26, 54, 97);
                                     this.deliveryLabel.ForeColor = Color.White;

@@ -64,6 +64,7 @@ namespace Lanvero.POS.Data.Model
 
     public class Shop
     {
+        private static readonly log4net.ILog _logger = log4net.LogManager.GetLogger(typeof(Shop));
         public static int OpenCount => ShopList.Count(x => x.IsOpen);
         public static int CloseCount => ShopList.Count(x => !x.IsOpen);
 
@@ -233,7 +234,10 @@ namespace Lanvero.POS.Data.Model
                 }
 
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                _logger.Error("매장 판매 상태 갱신 실패", ex);
+            }
         }
     }
 
