@@ -1,7 +1,7 @@
 /*
  * Creates every popup panel hidden, suspends layout and picture-box initialization first,
- * configures the pause, date-pick and cancel-reason panels, then runs the numbered continuation
- * setup methods in order.
+ * configures the pause, date-pick and cancel-reason panels, then runs the setup methods of the
+ * other layout pieces in order.
  */
 using Lanvero.POS.Forms;
 using Lanvero.POS.Properties;
@@ -959,12 +959,12 @@ namespace Lanvero.POS.Forms
             // orderNagativePop
             // 
             this.orderNagativePop.BackColor = System.Drawing.Color.FromArgb(234, 234, 236);
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
-            InitializeComponentPart6();
-            InitializeComponentPart7();
+            InitializeRejectAgencyPrinterPanels();
+            InitializeSettingAndBoardPanels();
+            InitializePrinterAndPromotionPanels();
+            InitializeOrderPanels();
+            InitializeNoticeAndShopStopPanels();
+            InitializeShopStopPanelAndForm();
         }
     }
 }

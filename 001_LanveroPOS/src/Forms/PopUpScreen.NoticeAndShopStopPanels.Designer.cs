@@ -6,7 +6,7 @@ namespace Lanvero.POS.Forms
 {
     public partial class PopUpScreen : Form
     {
-        private void InitializeComponentPart6()
+        private void InitializeNoticeAndShopStopPanels()
         {
             this.button151.Cursor = System.Windows.Forms.Cursors.Hand;
             this.button151.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(224, 224, 224);

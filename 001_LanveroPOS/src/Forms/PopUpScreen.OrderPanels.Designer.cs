@@ -8,7 +8,7 @@ namespace Lanvero.POS.Forms
 {
 public partial class PopUpScreen : Form
 {
-        private void InitializeComponentPart5()
+        private void InitializeOrderPanels()
         {
             button128.BackColor = Color.FromArgb(33, 34, 45);
             button128.Cursor = Cursors.Hand;

@@ -1,10 +1,10 @@
 /*
- * Continues the designer layout after InitializeComponentPart3: it finishes pictureBox70 (the last
+ * Continues the designer layout after InitializeSettingAndBoardPanels: it finishes pictureBox70 (the last
  * "selected" picture of panel11 in bill_2Pop) and lays out the six popup panels that no other part
  * sets up: boardratePop (11), originWritePop (15), timeDiscountPop (21), barodelPop (22),
  * printerRenamePop (18) and searchPop (23/24). The panels themselves are added to the form in
- * InitializeComponentPart7; fonts come from MSystemFont in setPopupScreen, like the other panels.
- * button128-130 and pictureBox88 are configured in InitializeComponentPart5 and only placed in
+ * InitializeShopStopPanelAndForm; fonts come from MSystemFont in setPopupScreen, like the other panels.
+ * button128-130 and pictureBox88 are configured in InitializeOrderPanels and only placed in
  * searchPop here.
  */
 namespace Lanvero.POS.Forms
@@ -13,11 +13,11 @@ namespace Lanvero.POS.Forms
     {
         /// <summary>
         /// Only sets properties, parents and events; every control is created in
-        /// InitializeComponent before this runs (between Part3 and Part5).
+        /// InitializeComponent before this runs (between InitializeSettingAndBoardPanels and InitializeOrderPanels).
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializePrinterAndPromotionPanels()
         {
-            // pictureBox70 (continued from InitializeComponentPart3)
+            // pictureBox70 (continued from InitializeSettingAndBoardPanels)
             this.pictureBox70.Location = new System.Drawing.Point(20, 210);
             this.pictureBox70.Name = "pictureBox70";
             this.pictureBox70.Size = new System.Drawing.Size(24, 24);
@@ -970,7 +970,7 @@ namespace Lanvero.POS.Forms
             this.button127.UseVisualStyleBackColor = false;
             this.button127.Click += new System.EventHandler(this.button127_Click);
             // button128 (검색), button129 (취소), button130 (input frame) and pictureBox88 (header)
-            // are configured at the start of InitializeComponentPart5.
+            // are configured at the start of InitializeOrderPanels.
         }
     }
 }

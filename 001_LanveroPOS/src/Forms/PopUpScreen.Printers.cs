@@ -255,7 +255,7 @@ namespace Lanvero.POS.Forms
             }
         }
 
-        // 11 boardratePop: baud rate (radioButton1-14 in groupBox1; panel13 hidden), wired in Part4
+        // 11 boardratePop: baud rate (radioButton1-14 in groupBox1; panel13 hidden), wired in InitializePrinterAndPromotionPanels
         private void button109_Click(object sender, EventArgs e)
         {
             // 저장: checked radio button's Tag → SelectedBaudrate / selectedPrint
@@ -295,7 +295,7 @@ namespace Lanvero.POS.Forms
             groupBox1.Controls.OfType<RadioButton>().First(x => x.Tag.ToString() == baudrate).Checked = true;
         }
 
-        // 18 printerRenamePop: rename a printer, wired in Part4
+        // 18 printerRenamePop: rename a printer, wired in InitializePrinterAndPromotionPanels
         private void button114_Click(object sender, EventArgs e)
         {
             // 저장: printerRenameSet → selectedPrint.Name, ReturnPrinterName

@@ -244,7 +244,7 @@ namespace Lanvero.POS.Forms
             _location_update = ScrollList(panel3, _location_update, 300);
         }
 
-        // 21 timeDiscountPop: apply / release the time discount, wired in Part4
+        // 21 timeDiscountPop: apply / release the time discount, wired in InitializePrinterAndPromotionPanels
         private async void button35_Click(object sender, EventArgs e)
         {
             // 적용 / 해제: 타임할인 등록(cmk025 timesale set, tps_time + 시간) 또는 취소(delete)
@@ -285,7 +285,7 @@ namespace Lanvero.POS.Forms
             Close();
         }
 
-        // 22 barodelPop: start / release 바로배달, wired in Part4
+        // 22 barodelPop: start / release 바로배달, wired in InitializePrinterAndPromotionPanels
         private async void button39_Click(object sender, EventArgs e)
         {
             // 시작 / 해제: 바로배달 신청(cmk026 set) 또는 해지(delete)
@@ -307,7 +307,7 @@ namespace Lanvero.POS.Forms
             Close();
         }
 
-        // 23/24 searchPop: board search (IsNoticeSerch), wired in Part4 and Part5
+        // 23/24 searchPop: board search (IsNoticeSerch), wired in InitializePrinterAndPromotionPanels and InitializeOrderPanels
         private async void button128_Click(object sender, EventArgs e)
         {
             // 검색: textBox5 → SearchBoardList (23 공지사항, 24 업데이트 소식), 결과는 그 게시판 화면에

@@ -18,7 +18,7 @@ namespace Lanvero.POS.Forms
         /// Only sets properties and events, so every control field must already be created before
         /// this runs.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeRejectAgencyPrinterPanels()
         {
             // orderNagativePop
             orderNagativePop.Controls.Add(pnCancelGroup);

@@ -2,7 +2,7 @@ namespace Lanvero.POS.Forms
 {
 public partial class PopUpScreen : global::System.Windows.Forms.Form
 {
-    private void InitializeComponentPart3()
+    private void InitializeSettingAndBoardPanels()
     {
         var resources = new global::System.ComponentModel.ComponentResourceManager(typeof(PopUpScreen));
         this.button67.FlatAppearance.MouseOverBackColor = global::System.Drawing.Color.White;

@@ -17,7 +17,7 @@ public partial class PopUpScreen : Form
     /// Controls added first sit on top, so pnShopStop covers the other panels. BackColor and
     /// TransparencyKey are both Gray, so the form's bare background shows through.
     /// </summary>
-    private void InitializeComponentPart7()
+    private void InitializeShopStopPanelAndForm()
     {
         panel22.Location = new System.Drawing.Point(0, 0);
         panel22.Name = "panel22";

@@ -154,7 +154,7 @@ namespace Lanvero.POS.Forms
             }
         }
 
-        // 15 originWritePop: origin (원산지) text, wired in Part4
+        // 15 originWritePop: origin (원산지) text, wired in InitializePrinterAndPromotionPanels
         private void button82_Click(object sender, EventArgs e)
         {
             // 저장: textBox4 → store details, is_origin_check
