@@ -338,8 +338,7 @@ namespace Patcher
         /// </summary>
         private async Task<MVResponse<string>> CopyUpdateFilesAsync(string sourcePath)
         {
-            var res = await Task.Run(() => CopyFolder(sourcePath, GetExecutableFolderPath()));
-            return res;
+            return await Task.Run(() => CopyFolder(sourcePath, GetExecutableFolderPath()));
         }
 
         /// <summary>
@@ -634,18 +633,16 @@ namespace Patcher
             catch (WebException ex)
             {
                 _logger.Error("웹 요청 중 오류 발생", ex);
-                string resultMsg_1 = "서버와 연결이 되지 않았습니다\n인터넷 상태 확인 후 프로그램을 다시 시작해주세요";
-                res.data.resultMsg = resultMsg_1; // 연결 실패 메시지
+                res.data.resultMsg = "서버와 연결이 되지 않았습니다\n인터넷 상태 확인 후 프로그램을 다시 시작해주세요"; // 연결 실패 메시지
                 res.error = 10001;
             }
             catch (Exception ex)
             {
                 _logger.Error("버전 정보 가져오기 중 오류 발생", ex);
                 // 연결 실패로 인한 오류인지 확인
-                string resultMsg_2 = ex.Message.Contains("원격 서버에 연결할 수 없습니다") 
+                res.data.resultMsg = ex.Message.Contains("원격 서버에 연결할 수 없습니다") 
                     ? "서버와 연결이 되지 않았습니다\n인터넷 상태 확인 후 프로그램을 다시 시작해주세요"
                     : ex.Message;
-                res.data.resultMsg = resultMsg_2;
                 res.error = 10001;
             }
 
