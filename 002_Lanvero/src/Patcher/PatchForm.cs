@@ -26,7 +26,7 @@ namespace Patcher
     public class PatchForm : Form
     {
         private ILog _logger = LogManager.GetLogger(typeof(PatchForm));
-        private Timer Timer = new Timer();
+        private Timer _timer = new Timer();
         private System.ComponentModel.IContainer components;
         private Label lbTitle;
         private Label lbStatus;
@@ -44,9 +44,9 @@ namespace Patcher
             InitializeComponent();
 
             // 타이머 설정
-            Timer.Interval = 100; // 100ms로 단축하여 더 부드러운 업데이트
-            Timer.Tick += new EventHandler(Timer_Tick);
-            Timer.Start();
+            _timer.Interval = 100; // 100ms로 단축하여 더 부드러운 업데이트
+            _timer.Tick += new EventHandler(Timer_Tick);
+            _timer.Start();
 
             // 임시 디렉토리 초기화
             InitializeTempDirectory();
@@ -165,10 +165,10 @@ namespace Patcher
 
                 await Task.Delay(3000);
             }
-            catch (Exception exe)
+            catch (Exception ex)
             {
                 _statusMsg = "업데이트 중 오류가 발생했습니다";
-                _logger.Error("패치 프로세스 중 오류 발생", exe);
+                _logger.Error("패치 프로세스 중 오류 발생", ex);
             }
             finally
             {
@@ -246,10 +246,10 @@ namespace Patcher
                     _logger.Error("파일 복사 실패: " + copyResult.data);
                 }
             }
-            catch (Exception exe)
+            catch (Exception ex)
             {
                 _statusMsg = "업데이트 중 오류가 발생했습니다";
-                _logger.Error("업데이트 수행 중 오류 발생", exe);
+                _logger.Error("업데이트 수행 중 오류 발생", ex);
             }
         }
 
@@ -450,8 +450,8 @@ namespace Patcher
 
         private MVResponse<string> CopyFolder(string sourceDir, string targetDir)
         {
-            var res_1 = new MVResponse<string>();
-            res_1.data = "설치 중 오류가 발생했습니다.";
+            var res = new MVResponse<string>();
+            res.data = "설치 중 오류가 발생했습니다.";
 
             try
             {
@@ -473,8 +473,8 @@ namespace Patcher
 
                 CopyFiles(targetDir, src, tgt);
 
-                res_1.data = "설치가 완료되었습니다.";
-                res_1.success = true;
+                res.data = "설치가 완료되었습니다.";
+                res.success = true;
                 
                 _logger.Info(string.Format("폴더 복사 완료: 총 {0}개 파일 성공, {1}개 파일 실패", _copiedFiles.Count, _failedFiles.Count));
                 
@@ -492,14 +492,14 @@ namespace Patcher
             catch (Exception ex)
             {
                 _logger.Error("폴더 복사 중 오류 발생: " + sourceDir + " -> " + targetDir, ex);
-                res_1.data = "설치 중 오류가 발생했습니다: " + ex.Message;
+                res.data = "설치 중 오류가 발생했습니다: " + ex.Message;
             }
             finally
             {
                 _statusMsg = "프로그램 업데이트 완료";
             }
 
-            return res_1;
+            return res;
         }
 
         private void CopyFiles(string targetRoot, DirectoryInfo source, DirectoryInfo target)
@@ -752,12 +752,12 @@ namespace Patcher
                 _logger.Info("패치 폼 종료 시작");
                 
                 // 타이머 정리
-                if (Timer != null)
+                if (_timer != null)
                 {
-                    Timer.Stop();
-                    Timer.Tick -= new EventHandler(Timer_Tick);
-                    Timer.Dispose();
-                    Timer = null;
+                    _timer.Stop();
+                    _timer.Tick -= new EventHandler(Timer_Tick);
+                    _timer.Dispose();
+                    _timer = null;
                 }
 
                 _logger.Info("패치 폼 종료 완료");
