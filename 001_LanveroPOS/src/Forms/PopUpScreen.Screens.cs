@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using Lanvero.POS.Class;
 using Lanvero.POS.Data.Model;
 using Lanvero.POS.Helper;
+using POS;
 
 namespace Lanvero.POS.Forms
 {
@@ -325,7 +326,7 @@ namespace Lanvero.POS.Forms
                 case 7:
                     printAddPop.Visible = true;
                     break;
-                case 8:
+                case (int)COMMON.PopUp_Load_Type.PRINTER_BILL_COUNT:
                     bill_2Pop.Visible = true;
                     SetCountPictures();
                     try
@@ -373,10 +374,10 @@ namespace Lanvero.POS.Forms
                         break;
                     }
                     break;
-                case 9:
+                case (int)COMMON.PopUp_Load_Type.PRINTER_PORT:
                     printPortChoosePop.Visible = true;
                     break;
-                case 10:
+                case (int)COMMON.PopUp_Load_Type.PRINTER_CHIT_COUNT:
                     bilPop.Visible = true;
                     SetCountPictures();
                     try
@@ -423,7 +424,7 @@ namespace Lanvero.POS.Forms
                         break;
                     }
                     break;
-                case 11:
+                case (int)COMMON.PopUp_Load_Type.PRINTER_BAUD_RATE:
                     boardratePop.Visible = true;
                     // 8, 10과 같이 프린터의 현재 전송속도를 표시
                     var currentBaudrate = groupBox1.Controls.OfType<RadioButton>().FirstOrDefault(x => x.Tag.ToString() == selectedPrint?.PrintSerial.BaudRate.ToString());
@@ -469,7 +470,7 @@ namespace Lanvero.POS.Forms
                     setBoardPost(BoardType.Update);
                     panel2.VerticalScroll.Maximum = 4500;
                     break;
-                case 18:
+                case (int)COMMON.PopUp_Load_Type.PRINTER_ARRANGEMENT:
                     printerRenamePop.Visible = true;
                     break;
                 case 19:
