@@ -670,10 +670,10 @@ namespace Lanvero.POS.Forms
                     // a store count and a percent. For example, "A,4,5" produces "'A'등 4개 매장에서 5%
                     // …". Any other number of parts, including text without commas, falls back to
                     // the generic message.
-                    var storeList = _message_text.Split(',');
-                    if (storeList.Length == 3)
+                    var messageParts = _message_text.Split(',');
+                    if (messageParts.Length == 3)
                     {
-                        lbFrequentDetail.Text = "'" + storeList[0] + "'등 " + storeList[1] + "개 매장에서\r\n" + storeList[2] + "% 단골캐시백이 설정되었습니다.\r\n\r\n현재 적용된 단골캐시백 매장그룹은\r\n단골캐시백 포인트를 공유·사용 가능합니다.";
+                        lbFrequentDetail.Text = "'" + messageParts[0] + "'등 " + messageParts[1] + "개 매장에서\r\n" + messageParts[2] + "% 단골캐시백이 설정되었습니다.\r\n\r\n현재 적용된 단골캐시백 매장그룹은\r\n단골캐시백 포인트를 공유·사용 가능합니다.";
                     }
                     else
                     {
