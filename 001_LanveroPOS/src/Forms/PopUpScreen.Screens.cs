@@ -513,7 +513,7 @@ namespace Lanvero.POS.Forms
                         else
                         {
                             var timeInt = _dc_and_coupon.time_Label.Text.Replace("시간", "").ToInteger();
-                            textBox3.Text = $"{GoogleTimer.Instance.CurrentTime.ToString("HH:mm")}~{GoogleTimer.Instance.CurrentTime.AddHours(timeInt).ToString("HH:mm")}{($"({_dc_and_coupon.time_Label.Text}, {_dc_and_coupon.discountPercent_Label.Text})")}";
+                            textBox3.Text = $"{GoogleTimer.Instance.CurrentTime.ToString("HH:mm")}~{GoogleTimer.Instance.CurrentTime.AddHours(timeInt).ToString("HH:mm")}({_dc_and_coupon.time_Label.Text}, {_dc_and_coupon.discountPercent_Label.Text})";
                         }
                         button35.Text = "해제";
                         label85.Text = "타임할인 해제";
