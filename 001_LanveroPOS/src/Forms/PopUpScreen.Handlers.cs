@@ -1,8 +1,8 @@
 /*
- * Members the PopUpScreen parts call but that no part declares: the form events and common parts, and
+ * PopUpScreen's form events and common parts, and
  * the handlers of the order screens (2, 3, 4, 25-28, 96). The other screens' handlers are in
  * PopUpScreen.Agencies.cs, .Store.cs, .Printers.cs and .Promotions.cs. They are grouped by popup screen
- * code and panel (see the switch in PopUpScreen.4.cs); a short note after a name says which control or
+ * code and panel (see the switch in PopUpScreen.Screens.cs); a short note after a name says which control or
  * timer uses it.
  */
 using System;
@@ -24,7 +24,7 @@ namespace Lanvero.POS.Forms
         // Form events: load, shown and close of every popup
         private void PopUpScreen_Load(object sender, EventArgs e)
         {
-            // Load (PopUpScreen.3.cs); setPopupScreen() has no other caller
+            // Load (PopUpScreen.ShopStopPanelAndForm.Designer.cs); setPopupScreen() has no other caller
             setPopupScreen();
         }
 
