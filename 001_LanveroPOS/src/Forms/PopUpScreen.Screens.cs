@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using Lanvero.POS.Class;
 using Lanvero.POS.Data.Model;
 using Lanvero.POS.Helper;
+using POS;
 
 namespace Lanvero.POS.Forms
 {
@@ -325,7 +326,7 @@ namespace Lanvero.POS.Forms
                 case 7:
                     printAddPop.Visible = true;
                     break;
-                case 8:
+                case (int)COMMON.PopUp_Load_Type.PRINTER_BILL_COUNT:
                     bill_2Pop.Visible = true;
                     SetCountPictures();
                     try
@@ -373,10 +374,10 @@ namespace Lanvero.POS.Forms
                         break;
                     }
                     break;
-                case 9:
+                case (int)COMMON.PopUp_Load_Type.PRINTER_PORT:
                     printPortChoosePop.Visible = true;
                     break;
-                case 10:
+                case (int)COMMON.PopUp_Load_Type.PRINTER_CHIT_COUNT:
                     bilPop.Visible = true;
                     SetCountPictures();
                     try
@@ -423,7 +424,7 @@ namespace Lanvero.POS.Forms
                         break;
                     }
                     break;
-                case 11:
+                case (int)COMMON.PopUp_Load_Type.PRINTER_BAUD_RATE:
                     boardratePop.Visible = true;
                     // 8, 10과 같이 프린터의 현재 전송속도를 표시
                     var currentBaudrate = groupBox1.Controls.OfType<RadioButton>().FirstOrDefault(x => x.Tag.ToString() == selectedPrint?.PrintSerial.BaudRate.ToString());
@@ -469,7 +470,7 @@ namespace Lanvero.POS.Forms
                     setBoardPost(BoardType.Update);
                     panel2.VerticalScroll.Maximum = 4500;
                     break;
-                case 18:
+                case (int)COMMON.PopUp_Load_Type.PRINTER_ARRANGEMENT:
                     printerRenamePop.Visible = true;
                     break;
                 case 19:
@@ -512,7 +513,7 @@ namespace Lanvero.POS.Forms
                         else
                         {
                             var timeInt = _dc_and_coupon.time_Label.Text.Replace("시간", "").ToInteger();
-                            textBox3.Text = $"{GoogleTimer.Instance.CurrentTime.ToString("HH:mm")}~{GoogleTimer.Instance.CurrentTime.AddHours(timeInt).ToString("HH:mm")}{($"({_dc_and_coupon.time_Label.Text}, {_dc_and_coupon.discountPercent_Label.Text})")}";
+                            textBox3.Text = $"{GoogleTimer.Instance.CurrentTime.ToString("HH:mm")}~{GoogleTimer.Instance.CurrentTime.AddHours(timeInt).ToString("HH:mm")}({_dc_and_coupon.time_Label.Text}, {_dc_and_coupon.discountPercent_Label.Text})";
                         }
                         button35.Text = "해제";
                         label85.Text = "타임할인 해제";
@@ -669,10 +670,10 @@ namespace Lanvero.POS.Forms
                     // a store count and a percent. For example, "A,4,5" produces "'A'등 4개 매장에서 5%
                     // …". Any other number of parts, including text without commas, falls back to
                     // the generic message.
-                    var storeList = _message_text.Split(',');
-                    if (storeList.Length == 3)
+                    var messageParts = _message_text.Split(',');
+                    if (messageParts.Length == 3)
                     {
-                        lbFrequentDetail.Text = "'" + storeList[0] + "'등 " + storeList[1] + "개 매장에서\r\n" + storeList[2] + "% 단골캐시백이 설정되었습니다.\r\n\r\n현재 적용된 단골캐시백 매장그룹은\r\n단골캐시백 포인트를 공유·사용 가능합니다.";
+                        lbFrequentDetail.Text = "'" + messageParts[0] + "'등 " + messageParts[1] + "개 매장에서\r\n" + messageParts[2] + "% 단골캐시백이 설정되었습니다.\r\n\r\n현재 적용된 단골캐시백 매장그룹은\r\n단골캐시백 포인트를 공유·사용 가능합니다.";
                     }
                     else
                     {
