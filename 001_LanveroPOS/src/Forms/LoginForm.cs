@@ -163,10 +163,10 @@ namespace Lanvero.POS.Forms
             _googleTimer.Tick += GoogleTimer_Tick;
             _googleTimer.Start();
 
-            _timer_1 = new Timer();
-            _timer_1.Interval = 500;
-            _timer_1.Tick += Timer_1_Tick;
-            _timer_1.Start();
+            _loginProgressTimer = new Timer();
+            _loginProgressTimer.Interval = 500;
+            _loginProgressTimer.Tick += LoginProgressTimer_Tick;
+            _loginProgressTimer.Start();
 
             MUserInfo.UuuId = Guid.NewGuid().ToString();
         }
@@ -286,10 +286,10 @@ namespace Lanvero.POS.Forms
                 }
 
                 // 로딩 타이머 정지 및 해제
-                if (_timer_1 != null)
+                if (_loginProgressTimer != null)
                 {
-                    _timer_1.Stop();
-                    _timer_1.Dispose();
+                    _loginProgressTimer.Stop();
+                    _loginProgressTimer.Dispose();
                 }
 
                 _logger.Info("LoginForm_FormClosing - 리소스 정리 완료");
@@ -308,7 +308,7 @@ namespace Lanvero.POS.Forms
         private bool _isLogin = false;
         private int _login_text_count = 0;
 
-        private void Timer_1_Tick(object sender, EventArgs e)
+        private void LoginProgressTimer_Tick(object sender, EventArgs e)
         {
             if (Visible && _isLogin)
             {
@@ -2000,6 +2000,6 @@ namespace Lanvero.POS.Forms
 
         private System.Windows.Forms.Timer _googleTimer;
 
-        private System.Windows.Forms.Timer _timer_1;
+        private System.Windows.Forms.Timer _loginProgressTimer;
     }
 }
