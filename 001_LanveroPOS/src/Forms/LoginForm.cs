@@ -329,13 +329,13 @@ namespace Lanvero.POS.Forms
 
 
 
-                string[] DOT = { "로그인 중입니다", "로그인 중입니다.", "로그인 중입니다..", "로그인 중입니다..." };
+                string[] loggingInTexts = { "로그인 중입니다", "로그인 중입니다.", "로그인 중입니다..", "로그인 중입니다..." };
 
-                loginBtn.Text = DOT[_login_text_count];
+                loginBtn.Text = loggingInTexts[_login_text_count];
 
-                button8.Text = DOT[_login_text_count];
+                button8.Text = loggingInTexts[_login_text_count];
 
-                _login_text_count = (_login_text_count + 1) % DOT.Length;
+                _login_text_count = (_login_text_count + 1) % loggingInTexts.Length;
                 #endregion
             }
             else
@@ -916,7 +916,7 @@ namespace Lanvero.POS.Forms
         // 프로그램 초기화
         private bool InitializeProgram()
         {
-            bool bProgProcess = false;
+            bool isInitialized = false;
 
             try
             {
@@ -931,14 +931,14 @@ namespace Lanvero.POS.Forms
 
                 fontAssign();
 
-                bProgProcess = true;
+                isInitialized = true;
             }
             catch (Exception e)
             {
                 _logger.Error("", e);
             }
 
-            return bProgProcess;
+            return isInitialized;
         }
 
         /// <summary>
