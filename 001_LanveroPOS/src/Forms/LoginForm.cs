@@ -249,8 +249,7 @@ namespace Lanvero.POS.Forms
             Application.DoEvents();
 
             // 로그인 폼 열림 이후 패치 체크
-            bool isPatchCheck = await PatchCheck();
-            if (isPatchCheck && DBClient.Instance.LoadAutoLoginUser())
+            if (await PatchCheck() && DBClient.Instance.LoadAutoLoginUser())
             {
                 await GetMemberInfo(MUserInfo.UloginType, MUserInfo.UHp, WELVOTO_VERSION, MUserInfo.UuuId);
             }
@@ -514,8 +513,7 @@ namespace Lanvero.POS.Forms
             {
                 _isLogin = true;
 
-                Guid guId = Guid.NewGuid();
-                MUserInfo.UuuId = guId.ToString();
+                MUserInfo.UuuId = Guid.NewGuid().ToString();
 
                 var response = await MSingleton.ApiRequest.cmk006_login(loginType, MUserInfo.UuuId, loginHp, loginId, loginPassword);
 
