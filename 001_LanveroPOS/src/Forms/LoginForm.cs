@@ -163,10 +163,10 @@ namespace Lanvero.POS.Forms
             _googleTimer.Tick += GoogleTimer_Tick;
             _googleTimer.Start();
 
-            _timer_1 = new Timer();
-            _timer_1.Interval = 500;
-            _timer_1.Tick += Timer_1_Tick;
-            _timer_1.Start();
+            _loginProgressTimer = new Timer();
+            _loginProgressTimer.Interval = 500;
+            _loginProgressTimer.Tick += LoginProgressTimer_Tick;
+            _loginProgressTimer.Start();
 
             MUserInfo.UuuId = Guid.NewGuid().ToString();
         }
@@ -249,8 +249,7 @@ namespace Lanvero.POS.Forms
             Application.DoEvents();
 
             // 로그인 폼 열림 이후 패치 체크
-            bool isPatchCheck = await PatchCheck();
-            if (isPatchCheck && DBClient.Instance.LoadAutoLoginUser())
+            if (await PatchCheck() && DBClient.Instance.LoadAutoLoginUser())
             {
                 await GetMemberInfo(MUserInfo.UloginType, MUserInfo.UHp, WELVOTO_VERSION, MUserInfo.UuuId);
             }
@@ -286,10 +285,10 @@ namespace Lanvero.POS.Forms
                 }
 
                 // 로딩 타이머 정지 및 해제
-                if (_timer_1 != null)
+                if (_loginProgressTimer != null)
                 {
-                    _timer_1.Stop();
-                    _timer_1.Dispose();
+                    _loginProgressTimer.Stop();
+                    _loginProgressTimer.Dispose();
                 }
 
                 _logger.Info("LoginForm_FormClosing - 리소스 정리 완료");
@@ -308,7 +307,7 @@ namespace Lanvero.POS.Forms
         private bool _isLogin = false;
         private int _login_text_count = 0;
 
-        private void Timer_1_Tick(object sender, EventArgs e)
+        private void LoginProgressTimer_Tick(object sender, EventArgs e)
         {
             if (Visible && _isLogin)
             {
@@ -329,13 +328,13 @@ namespace Lanvero.POS.Forms
 
 
 
-                string[] DOT = { "로그인 중입니다", "로그인 중입니다.", "로그인 중입니다..", "로그인 중입니다..." };
+                string[] loggingInTexts = { "로그인 중입니다", "로그인 중입니다.", "로그인 중입니다..", "로그인 중입니다..." };
 
-                loginBtn.Text = DOT[_login_text_count];
+                loginBtn.Text = loggingInTexts[_login_text_count];
 
-                button8.Text = DOT[_login_text_count];
+                button8.Text = loggingInTexts[_login_text_count];
 
-                _login_text_count = (_login_text_count + 1) % DOT.Length;
+                _login_text_count = (_login_text_count + 1) % loggingInTexts.Length;
                 #endregion
             }
             else
@@ -514,8 +513,7 @@ namespace Lanvero.POS.Forms
             {
                 _isLogin = true;
 
-                Guid guId = Guid.NewGuid();
-                MUserInfo.UuuId = guId.ToString();
+                MUserInfo.UuuId = Guid.NewGuid().ToString();
 
                 var response = await MSingleton.ApiRequest.cmk006_login(loginType, MUserInfo.UuuId, loginHp, loginId, loginPassword);
 
@@ -916,7 +914,7 @@ namespace Lanvero.POS.Forms
         // 프로그램 초기화
         private bool InitializeProgram()
         {
-            bool bProgProcess = false;
+            bool isInitialized = false;
 
             try
             {
@@ -931,14 +929,14 @@ namespace Lanvero.POS.Forms
 
                 fontAssign();
 
-                bProgProcess = true;
+                isInitialized = true;
             }
             catch (Exception e)
             {
                 _logger.Error("", e);
             }
 
-            return bProgProcess;
+            return isInitialized;
         }
 
         /// <summary>
@@ -2000,6 +1998,6 @@ namespace Lanvero.POS.Forms
 
         private System.Windows.Forms.Timer _googleTimer;
 
-        private System.Windows.Forms.Timer _timer_1;
+        private System.Windows.Forms.Timer _loginProgressTimer;
     }
 }
