@@ -227,9 +227,9 @@ namespace Lanvero.POS.Data
             //create trigger queries
             foreach (string query in CREATE_TRIGGER_QUERIES)
             {
-                using (SQLiteCommand createTableCommand = new SQLiteCommand(query, _connection))
+                using (SQLiteCommand createTriggerCommand = new SQLiteCommand(query, _connection))
                 {
-                    createTableCommand.ExecuteNonQuery();
+                    createTriggerCommand.ExecuteNonQuery();
                 }
             }
             FileHelper.Logger.Info("Database triggers created successfully");
@@ -1378,8 +1378,7 @@ namespace Lanvero.POS.Data
                 {
                     command.Parameters.AddWithValue("@user_index", userIndex);
                     command.Parameters.AddWithValue("@name", printName);
-                    var result = command.ExecuteScalar();
-                    return result?.ToString() ?? "";
+                    return command.ExecuteScalar()?.ToString() ?? "";
                 }
             }
             catch (Exception e)
@@ -2078,8 +2077,7 @@ namespace Lanvero.POS.Data
                     command.Parameters.AddWithValue("@user_index", userIndex);
                     command.Parameters.AddWithValue("@name", printName);
                     
-                    var result = command.ExecuteScalar();
-                    return result?.ToString() ?? "";
+                    return command.ExecuteScalar()?.ToString() ?? "";
                 }
             }
             catch (Exception ex)
