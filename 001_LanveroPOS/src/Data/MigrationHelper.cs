@@ -108,9 +108,9 @@ namespace Lanvero.POS.Data
             // 마이그레이션 실행
             try
             {
-                string oldmDBFile = Lanvero.POS.Helper.MSingleton.CfgHelper.GetString("Environment.Access.Data.Source");
-                string oldmDBPWD = Lanvero.POS.Helper.MSingleton.CfgHelper.GetString("Environment.Access.Data.Password");
-                _oldDbPath = Path.Combine("excluded", oldmDBFile);
+                string oldDbFile = Lanvero.POS.Helper.MSingleton.CfgHelper.GetString("Environment.Access.Data.Source");
+                string oldDbPassword = Lanvero.POS.Helper.MSingleton.CfgHelper.GetString("Environment.Access.Data.Password");
+                _oldDbPath = Path.Combine("excluded", oldDbFile);
 
                 // 기존 DB 파일이 존재하지 않으면 마이그레이션 건너뛰기
                 if (!File.Exists(_oldDbPath))
@@ -119,7 +119,7 @@ namespace Lanvero.POS.Data
                     return true; // 이미 마이그레이션이 완료되었거나 불필요함
                 }
 
-                _oldDb = new LanveroDB("", oldmDBFile, oldmDBPWD);
+                _oldDb = new LanveroDB("", oldDbFile, oldDbPassword);
                 _newDb = DBClient.Instance;
 
                 // DBClient는 이미 싱글톤으로 초기화되어 있음
@@ -396,7 +396,7 @@ namespace Lanvero.POS.Data
                         Console.WriteLine($"통신속도: {baudRate}");
 
                         // MPrint 객체 생성
-                        MPrint printList = new MPrint
+                        MPrint print = new MPrint
                         {
                             Name = printerName,
                             IsMain = isMainPrinter,
@@ -416,19 +416,19 @@ namespace Lanvero.POS.Data
                         // 연결 타입에 따라 적절한 설정 객체에 값 할당
                         if (isSerialConnection)
                         {
-                            printList.PrintSerial.Port = printerPort;
-                            printList.PrintSerial.BaudRate = baudRate;
-                            printList.PrintSerial.DataBits = dataBits;
-                            printList.PrintSerial.Parity = parity;
-                            printList.PrintSerial.StopBits = stopBits;
+                            print.PrintSerial.Port = printerPort;
+                            print.PrintSerial.BaudRate = baudRate;
+                            print.PrintSerial.DataBits = dataBits;
+                            print.PrintSerial.Parity = parity;
+                            print.PrintSerial.StopBits = stopBits;
                         }
                         else
                         {
-                            printList.PrintWindows.PrinterName = printerPort;
+                            print.PrintWindows.PrinterName = printerPort;
                         }
 
                         // PrintList에 추가
-                        MPrint.PrintList.Add(printList);
+                        MPrint.PrintList.Add(print);
 
                         Console.WriteLine($"MPrint 객체 생성 완료 - {printerName} ({(isSerialConnection ? "Serial" : "Windows")})");
                         _logger.Info($"Migrated printer: {printerName} ({printerPort})");
