@@ -383,7 +383,7 @@ namespace Lanvero.POS.Data.Entity
         public bool IsPrinted { get; set; }
 
 
-        public int IsDeliveryType
+        public int DeliveryType
         {
             get
             {
