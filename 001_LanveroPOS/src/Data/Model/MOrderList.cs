@@ -51,9 +51,9 @@ namespace Lanvero.POS.Data.Model
             if (od_delivery_type < 1 || od_delivery_type > 9)
                 return "";
 
-            string[] payStr = new string[10] { "", "배달", "포장", "방문예약", "배달예약", "테이블오더", "로봇배달", "배송", "택배", "드론배달" };
+            string[] deliveryTypeStr = new string[10] { "", "배달", "포장", "방문예약", "배달예약", "테이블오더", "로봇배달", "배송", "택배", "드론배달" };
 
-            return payStr[od_delivery_type];
+            return deliveryTypeStr[od_delivery_type];
         }
 
         public static CMK055 GetOldestNewOrder()
@@ -101,14 +101,14 @@ namespace Lanvero.POS.Data.Model
         {
             foreach (Entity.Order item in order.list)
             {
-                CMK055 order2 = new CMK055
+                CMK055 newOrder = new CMK055
                 {
                     data = item.data,
                     data_sub = item.data_sub
                 };
-                if (order2.data != null && order2.data_sub != null)
+                if (newOrder.data != null && newOrder.data_sub != null)
                 {
-                    AddOrder(order2);
+                    AddOrder(newOrder);
                 }
             }
         }
@@ -118,14 +118,14 @@ namespace Lanvero.POS.Data.Model
         /// </summary>
         public static void AddOrder(Entity.Order order)
         {
-            CMK055 order2 = new CMK055
+            CMK055 newOrder = new CMK055
             {
                 data = order.data,
                 data_sub = order.data_sub
             };
-            if (order2.data != null && order2.data_sub != null)
+            if (newOrder.data != null && newOrder.data_sub != null)
             {
-                AddOrder(order2);
+                AddOrder(newOrder);
             }
         }
 
@@ -160,9 +160,9 @@ namespace Lanvero.POS.Data.Model
         /// <summary>
         /// od_status : 1:주문신청 2:결제완료 3:접수 4:배달완료 5:취소
         /// </summary>
-        public static int GetOrderStatus(string od_num)
+        public static int GetOrderStatus(string od_idx)
         {
-            var order = GetOrder(od_num);
+            var order = GetOrder(od_idx);
             return order.data.od_status.ToInteger();
         }
 
@@ -190,13 +190,13 @@ namespace Lanvero.POS.Data.Model
         public static async Task<int> GetOrderStatusCheck(string od_idx)
         {
             var order = GetOrder(od_idx);
-            var order2 = await MSingleton.ApiRequest.cmk059_order_check(order.data.sp_idx, order.data.od_idx, "1");
+            var checkResult = await MSingleton.ApiRequest.cmk059_order_check(order.data.sp_idx, order.data.od_idx, "1");
 
-            if (!order2.success)
+            if (!checkResult.success)
             {
                 return order.data.od_status.ToInteger();
             }
-            return order2.data.od_status.ToInteger();
+            return checkResult.data.od_status.ToInteger();
         }
 
         /// <summary>
@@ -225,13 +225,13 @@ namespace Lanvero.POS.Data.Model
                 }
 
                 order.PosAccept = true;
-                var order2 = await MSingleton.ApiRequest.cmk043_order_ok(od_idx, order.data.sp_idx, od_delivery_type.ToString(), deliveryTime.Value);
-                if (!order2.success)
+                var acceptResult = await MSingleton.ApiRequest.cmk043_order_ok(od_idx, order.data.sp_idx, od_delivery_type.ToString(), deliveryTime.Value);
+                if (!acceptResult.success)
                 {
-                    return new MKResponse<bool> { success = false, data = false, message = order2.data.resultMsg, error = order2.data.resultCode.ToInteger() };
+                    return new MKResponse<bool> { success = false, data = false, message = acceptResult.data.resultMsg, error = acceptResult.data.resultCode.ToInteger() };
                 }
 
-                if (order2.data.resultCode == "-1032")
+                if (acceptResult.data.resultCode == "-1032")
                 {
                     string msg = "";
                     _logger.Error(msg);
@@ -252,7 +252,7 @@ namespace Lanvero.POS.Data.Model
                         MSingleton.FormHelper.CallCenter(msg);
                     }
 
-                    return new MKResponse<bool> { success = false, data = false, message = order2.data.resultMsg, error = order2.data.resultCode.ToInteger() };
+                    return new MKResponse<bool> { success = false, data = false, message = acceptResult.data.resultMsg, error = acceptResult.data.resultCode.ToInteger() };
                 }
 
                 order.data.od_delivery_time = deliveryTime.Value.ToString();
@@ -324,11 +324,11 @@ namespace Lanvero.POS.Data.Model
                 return new MKResponse<bool> { success = false, data = false, message = "주문 찾을 수 없습니다.", error = 0 };
             }
 
-            string od_num = order.data.od_idx;
+            string orderIndex = order.data.od_idx;
             int od_delivery_type = order.data.od_delivery_type.ToInteger();
-            string parcel_name = MDeliveryCompany.DeliveryList.FirstOrDefault(x => x.Index == deliveryIndex)?.Name;
+            string deliveryName = MDeliveryCompany.DeliveryList.FirstOrDefault(x => x.Index == deliveryIndex)?.Name;
 
-            if (parcel_name.IsEmpty())
+            if (deliveryName.IsEmpty())
             {
                 MessageBox.Show(waitOrdering, "메인 배달사 이름을 찾을 수 없습니다.");
                 _logger.Error("메인 배달사 이름을 찾을 수 없습니다. [" + deliveryIndex + "]");
@@ -348,11 +348,11 @@ namespace Lanvero.POS.Data.Model
             MKResponse<CMK104> mainDeliverySend;
             if (MSingleton.ChatHelper.isWaitOrder(deliveryIndex))
             {
-                mainDeliverySend = await MSingleton.ApiRequest.cmk104_shop_delivery_send_Order(deliveryIndex, od_num, deliveryTime);
+                mainDeliverySend = await MSingleton.ApiRequest.cmk104_shop_delivery_send_Order(deliveryIndex, orderIndex, deliveryTime);
             }
             else
             {
-                mainDeliverySend = await MSingleton.ApiRequest.cmk104_shop_delivery_order_Receive(deliveryIndex, od_num, deliveryTime); //메인 배달사
+                mainDeliverySend = await MSingleton.ApiRequest.cmk104_shop_delivery_order_Receive(deliveryIndex, orderIndex, deliveryTime); //메인 배달사
                 _logger.Info("배달 대기 시작");
             }
 
@@ -368,11 +368,11 @@ namespace Lanvero.POS.Data.Model
             {
                 order.UpdateDeliveryStatus(deliveryIndex, "1");
                 order.data.od_delivery_receive_time = GoogleTimer.Instance.CurrentTime.ToString("yyyy-MM-dd HH:mm:ss");
-                var popup2 = new PopUpScreen(loginForm, 27, waitOrdering, -1, "", -1, null, "", null, order, null, 0);
-                popup2.SelectDeliveryIndex = deliveryIndex;
-                popup2.ShowPopupOnBlack(waitOrdering.Location, waitOrdering.Size, waitOrdering, true);
+                var popup = new PopUpScreen(loginForm, 27, waitOrdering, -1, "", -1, null, "", null, order, null, 0);
+                popup.SelectDeliveryIndex = deliveryIndex;
+                popup.ShowPopupOnBlack(waitOrdering.Location, waitOrdering.Size, waitOrdering, true);
 
-                await MSingleton.ApiRequest.cmk108_alram_log_insert(order.data.od_num, od_idx, "배달 대행사 호출 성공 : " + parcel_name);
+                await MSingleton.ApiRequest.cmk108_alram_log_insert(order.data.od_num, od_idx, "배달 대행사 호출 성공 : " + deliveryName);
 
                 BroadcastOrder(od_idx, order.data.sp_idx);
                 return new MKResponse<bool> { success = true, data = true, message = "배달 대행사 호출 성공", error = 0 };
@@ -443,44 +443,44 @@ namespace Lanvero.POS.Data.Model
             string deliveryStatus = order.data.dor_status;
             if (deliveryIndex.IsNotEmpty() && deliveryIndex != "0" && deliveryStatus != "99")
             {
-                var res2 = await MSingleton.ApiRequest.cmk105_shop_delivery_order_cancel(deliveryIndex, order.data.od_idx);
-                if (!res2.success)
+                var deliveryCancelResult = await MSingleton.ApiRequest.cmk105_shop_delivery_order_cancel(deliveryIndex, order.data.od_idx);
+                if (!deliveryCancelResult.success)
                 {
-                    string msg = MSingleton.FormHelper.CallCenter("배달 대행사 취소 실패(-2).\r다시 시도해주세요.\r" + res2.data.resultMsg);
+                    string msg = MSingleton.FormHelper.CallCenter("배달 대행사 취소 실패(-2).\r다시 시도해주세요.\r" + deliveryCancelResult.data.resultMsg);
                     _logger.Error(msg);
-                    return new MKResponse<bool> { success = false, data = false, message = res2.data.resultMsg, error = res2.data.resultCode.ToInteger() };
+                    return new MKResponse<bool> { success = false, data = false, message = deliveryCancelResult.data.resultMsg, error = deliveryCancelResult.data.resultCode.ToInteger() };
                 }
 
-                if (res2.data.resultCode != "1")
+                if (deliveryCancelResult.data.resultCode != "1")
                 {
-                    string msg = MSingleton.FormHelper.CallCenter("배달 대행사에 취소요청이 되지 않았습니다.\r" + res2.data.resultMsg);
+                    string msg = MSingleton.FormHelper.CallCenter("배달 대행사에 취소요청이 되지 않았습니다.\r" + deliveryCancelResult.data.resultMsg);
                     _logger.Error(msg);
-                    return new MKResponse<bool> { success = false, data = false, message = res2.data.resultMsg, error = res2.data.resultCode.ToInteger() };
+                    return new MKResponse<bool> { success = false, data = false, message = deliveryCancelResult.data.resultMsg, error = deliveryCancelResult.data.resultCode.ToInteger() };
                 }
             }
 
             ////주문 취소
-            var res3 = await MSingleton.ApiRequest.cmk045_order_cancel(order.data.od_idx, order.data.sp_idx, cancel_code);
-            if (!res3.success)
+            var orderCancelResult = await MSingleton.ApiRequest.cmk045_order_cancel(order.data.od_idx, order.data.sp_idx, cancel_code);
+            if (!orderCancelResult.success)
             {
-                string msg = MSingleton.FormHelper.CallCenter("주문 취소 실패(-2).\r다시 시도해주세요.\r" + res3.data.resultMsg);
+                string msg = MSingleton.FormHelper.CallCenter("주문 취소 실패(-2).\r다시 시도해주세요.\r" + orderCancelResult.data.resultMsg);
                 _logger.Error(msg);
-                return new MKResponse<bool> { success = false, data = false, message = res3.data.resultMsg, error = res3.data.resultCode.ToInteger() };
+                return new MKResponse<bool> { success = false, data = false, message = orderCancelResult.data.resultMsg, error = orderCancelResult.data.resultCode.ToInteger() };
             }
 
-            if (res3.data.resultCode == "512")
+            if (orderCancelResult.data.resultCode == "512")
             {
-                string msg = MSingleton.FormHelper.CallCenter("이미 처리 된 주문입니다.\r" + res3.data.resultMsg);
+                string msg = MSingleton.FormHelper.CallCenter("이미 처리 된 주문입니다.\r" + orderCancelResult.data.resultMsg);
                 _logger.Error(msg);
                 SetOrderStatus(od_idx, "5");
-                return new MKResponse<bool> { success = false, data = false, message = res3.data.resultMsg, error = res3.data.resultCode.ToInteger() };
+                return new MKResponse<bool> { success = false, data = false, message = orderCancelResult.data.resultMsg, error = orderCancelResult.data.resultCode.ToInteger() };
             }
 
-            if (res3.data.resultCode != "ok")
+            if (orderCancelResult.data.resultCode != "ok")
             {
-                string msg = MSingleton.FormHelper.CallCenter("주문 취소 실패(-3).\r다시 시도해주세요.\r" + res3.data.resultMsg);
+                string msg = MSingleton.FormHelper.CallCenter("주문 취소 실패(-3).\r다시 시도해주세요.\r" + orderCancelResult.data.resultMsg);
                 _logger.Error(msg);
-                return new MKResponse<bool> { success = false, data = false, message = res3.data.resultMsg, error = res3.data.resultCode.ToInteger() };
+                return new MKResponse<bool> { success = false, data = false, message = orderCancelResult.data.resultMsg, error = orderCancelResult.data.resultCode.ToInteger() };
             }
 
             SetOrderStatus(od_idx, "5");
@@ -511,11 +511,11 @@ namespace Lanvero.POS.Data.Model
                 ////주문 완료 호출
                 if (order != null && od_status == 3)
                 {
-                    var res3 = await MSingleton.ApiRequest.cmk044_order_delevery_complete(od_idx, order.data.sp_idx);
-                    if (res3.data.resultCode != "1")
+                    var completeResult = await MSingleton.ApiRequest.cmk044_order_delevery_complete(od_idx, order.data.sp_idx);
+                    if (completeResult.data.resultCode != "1")
                     {
-                        _logger.Info("배달 완료 실패 : " + res3.data.resultMsg);
-                        return new MKResponse<bool> { success = false, data = false, message = res3.data.resultMsg, error = res3.data.resultCode.ToInteger() };
+                        _logger.Info("배달 완료 실패 : " + completeResult.data.resultMsg);
+                        return new MKResponse<bool> { success = false, data = false, message = completeResult.data.resultMsg, error = completeResult.data.resultCode.ToInteger() };
                     }
 
                     SetOrderStatus(od_idx, "4");
