@@ -272,18 +272,18 @@ namespace Lanvero.POS.Data.Model
                 var company = DeliveryList.FirstOrDefault(x => x.Index == deliveryIndex);
                 string deliveryName = company?.Name;
 
-                int CMK038_Status = Order.data.dor_status.ToInteger();
+                int dor_status = Order.data.dor_status.ToInteger();
 
                 DateTime currentTime = GoogleTimer.Instance.CurrentTime;
                 DateTime orderTime = Order.data.od_regdate.ToDateTime() < Order.data.od_paydate.ToDateTime() ? Order.data.od_paydate.ToDateTime() : Order.data.od_regdate.ToDateTime();
                 int od_status = Order.data.od_status.ToInteger();
                 int od_pay_type = Order.data.od_pay_type.ToInteger();
 
-                DateTime arrivedTime = Order.data.od_delivery_receive_time.ToDateTime();
+                DateTime deliveryReceiveTime = Order.data.od_delivery_receive_time.ToDateTime();
 
 
-                int cth_time = Order.data.rider_arrive_time.ToInteger();
-                int cmk055_delivery_time = Order.data.od_delivery_time.ToInteger();
+                int rider_arrive_time = Order.data.rider_arrive_time.ToInteger();
+                int od_delivery_time = Order.data.od_delivery_time.ToInteger();
 
 
                 if (od_status == 1 || od_status == 2)
@@ -318,7 +318,7 @@ namespace Lanvero.POS.Data.Model
                     if (orderTime != DateTime.MinValue)
                     {
                         int elapsedTime = (int)currentTime.Subtract(orderTime).TotalMinutes;
-                        int remainingTime = cmk055_delivery_time - elapsedTime;
+                        int remainingTime = od_delivery_time - elapsedTime;
 
                         if (remainingTime > 0)
                         {
@@ -337,7 +337,7 @@ namespace Lanvero.POS.Data.Model
                     this.deliveryLabel.Visible = true;
                     if (delivery_type == 1 || delivery_type == 9)       //배달
                     {
-                        switch (CMK038_Status)
+                        switch (dor_status)
                         {
 
                             case 0:  //배차대기
@@ -353,7 +353,7 @@ namespace Lanvero.POS.Data.Model
                                 this.deliveryLabel.Cursor = Cursors.Hand;
                                 break;
                             case 2:   //픽업중
-                                if (cth_time == 0)
+                                if (rider_arrive_time == 0)
                                 {
                                     this.deliveryLabel.Text = "배차 완료";
                                     this.deliveryLabel.BackColor = Color.FromArgb(26, 54, 97);
@@ -362,13 +362,13 @@ namespace Lanvero.POS.Data.Model
                                 }
                                 else
                                 {
-                                    if (arrivedTime.AddDays(7) < currentTime || arrivedTime.AddDays(-7) > currentTime)
+                                    if (deliveryReceiveTime.AddDays(7) < currentTime || deliveryReceiveTime.AddDays(-7) > currentTime)
                                     {
                                         this.deliveryLabel.Text = "곧 도착";
                                     }
                                     else
                                     {
-                                        int remainingTime = cth_time - Math.Abs((int)currentTime.Subtract(arrivedTime).TotalMinutes);
+                                        int remainingTime = rider_arrive_time - Math.Abs((int)currentTime.Subtract(deliveryReceiveTime).TotalMinutes);
                                         this.deliveryLabel.Text = remainingTime > 0 ? remainingTime.ToMinutes() : "곧 도착";
                                     }
                                     this.deliveryLabel.BackColor = Color.FromArgb(26, 54, 97);
