@@ -263,31 +263,31 @@ namespace Lanvero.POS.Data.Model
         {
             try
             {
-                string _type = "";
+                string bc_code = "";
                 string boardIndexList = "";
                 switch (type)
                 {
                     case BoardType.New:
-                        _type = "new";
+                        bc_code = "new";
                         boardIndexList = string.Join(",", GetNewsIndexList.ToArray());
                         break;
                     case BoardType.Tip:
-                        _type = "tip";
+                        bc_code = "tip";
                         boardIndexList = string.Join(",", GetTipIndexList.ToArray());
                         break;
                     case BoardType.Notice:
-                        _type = "notice";
+                        bc_code = "notice";
                         boardIndexList = string.Join(",", GetNoticeIndexList.ToArray());
                         break;
                     case BoardType.Update:
-                        _type = "update";
+                        bc_code = "update";
                         boardIndexList = string.Join(",", GetUpdateIndexList.ToArray());
                         break;
                     default:
                         break;
                 }
 
-                var response = await MSingleton.ApiRequest.cmk014_board_list(_type, MUserInfo.UBcode, boardIndexList);
+                var response = await MSingleton.ApiRequest.cmk014_board_list(bc_code, MUserInfo.UBcode, boardIndexList);
 
                 if (!response.success)
                 {
@@ -360,30 +360,30 @@ namespace Lanvero.POS.Data.Model
         {
             try
             {
-                string _type = "";
+                string bc_code = "";
                 string boardIndexList = "";
                 switch (type)
                 {
                     case BoardType.New:
-                        _type = "new";
+                        bc_code = "new";
                         boardIndexList = string.Join(",", GetNewsIndexList.ToArray());
                         break;
                     case BoardType.Tip:
-                        _type = "tip";
+                        bc_code = "tip";
                         boardIndexList = string.Join(",", GetTipIndexList.ToArray());
                         break;
                     case BoardType.Notice:
-                        _type = "notice";
+                        bc_code = "notice";
                         boardIndexList = string.Join(",", GetNoticeIndexList.ToArray());
                         break;
                     case BoardType.Update:
-                        _type = "update";
+                        bc_code = "update";
                         boardIndexList = string.Join(",", GetUpdateIndexList.ToArray());
                         break;
                     default:
                         break;
                 }
-                var response = await MSingleton.ApiRequest.cmk014_board_list(_type, MUserInfo.UBcode, boardIndexList);
+                var response = await MSingleton.ApiRequest.cmk014_board_list(bc_code, MUserInfo.UBcode, boardIndexList);
                 if (!response.success)
                     return false;
 
@@ -444,8 +444,8 @@ namespace Lanvero.POS.Data.Model
 
         public static string GetDeliveryIndex(string deliveryName)
         {
-            var list = DeliveryList.FirstOrDefault(x => x.Name == deliveryName);
-            return list?.Index ?? "";
+            var company = DeliveryList.FirstOrDefault(x => x.Name == deliveryName);
+            return company?.Index ?? "";
         }
 
         public static DeliveryCompany GetDeliveryCompany(string deliveryName)
