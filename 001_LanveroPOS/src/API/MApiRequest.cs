@@ -237,7 +237,7 @@ namespace Lanvero.POS.API
         public async Task<MKResponse<CMK014>> cmk014_board_list(
             string bc_code,
             string l_code,
-            string bd_idx)
+            string all_bd_idx)
         {
             var result = new MKResponse<CMK014>();
 
@@ -246,7 +246,7 @@ namespace Lanvero.POS.API
                 var data = new NameValueCollection();
                 var url = MSingleton.ApiUrls.cmk014_board_list();
                 // 공지사항 읽음처리 (받아 둔 글 번호들, 쉼표로 이어 붙인 그대로)
-                data["all_bd_idx"] = bd_idx;
+                data["all_bd_idx"] = all_bd_idx;
                 data["bc_code"] = bc_code;
                 data["l_code"] = l_code;
 
