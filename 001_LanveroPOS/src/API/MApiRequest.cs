@@ -1473,8 +1473,7 @@ namespace Lanvero.POS.API
                 data["dc_idx"] = dc_idx;
                 data["od_idx"] = od_idx;
                 data["pos_ver"] = "1";
-                var minutes = MUserInfo.DefaultRiderCallTime;
-                data["od_pickup_time"] = minutes.ToString();
+                data["od_pickup_time"] = MUserInfo.DefaultRiderCallTime.ToString();
                 if (deliveryTime == 0)
                 {
                     deliveryTime = MUserInfo.DefaultDeliveryTime;
@@ -1516,8 +1515,7 @@ namespace Lanvero.POS.API
                 data["od_idx"] = od_idx;
                 data["pos_ver"] = "1";
 
-                var minutes = MUserInfo.DefaultRiderCallTime;
-                data["od_pickup_time"] = minutes.ToString();
+                data["od_pickup_time"] = MUserInfo.DefaultRiderCallTime.ToString();
                 if (deliveryTime == 0)
                 {
                     deliveryTime = MUserInfo.DefaultDeliveryTime;
