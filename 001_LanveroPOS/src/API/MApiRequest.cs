@@ -237,7 +237,7 @@ namespace Lanvero.POS.API
         public async Task<MKResponse<CMK014>> cmk014_board_list(
             string bc_code,
             string l_code,
-            string bd_idx)
+            string all_bd_idx)
         {
             var result = new MKResponse<CMK014>();
 
@@ -246,7 +246,7 @@ namespace Lanvero.POS.API
                 var data = new NameValueCollection();
                 var url = MSingleton.ApiUrls.cmk014_board_list();
                 // 공지사항 읽음처리 (받아 둔 글 번호들, 쉼표로 이어 붙인 그대로)
-                data["all_bd_idx"] = bd_idx;
+                data["all_bd_idx"] = all_bd_idx;
                 data["bc_code"] = bc_code;
                 data["l_code"] = l_code;
 
@@ -1473,8 +1473,7 @@ namespace Lanvero.POS.API
                 data["dc_idx"] = dc_idx;
                 data["od_idx"] = od_idx;
                 data["pos_ver"] = "1";
-                var minutes = MUserInfo.DefaultRiderCallTime;
-                data["od_pickup_time"] = minutes.ToString();
+                data["od_pickup_time"] = MUserInfo.DefaultRiderCallTime.ToString();
                 if (deliveryTime == 0)
                 {
                     deliveryTime = MUserInfo.DefaultDeliveryTime;
@@ -1516,8 +1515,7 @@ namespace Lanvero.POS.API
                 data["od_idx"] = od_idx;
                 data["pos_ver"] = "1";
 
-                var minutes = MUserInfo.DefaultRiderCallTime;
-                data["od_pickup_time"] = minutes.ToString();
+                data["od_pickup_time"] = MUserInfo.DefaultRiderCallTime.ToString();
                 if (deliveryTime == 0)
                 {
                     deliveryTime = MUserInfo.DefaultDeliveryTime;
