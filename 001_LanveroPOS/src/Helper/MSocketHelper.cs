@@ -1176,13 +1176,13 @@ namespace Lanvero.POS.Helper
                 {
                     if (callback.data.rider_arrive_time.IsNotEmpty())
                     {
-                        DateTime beforeDate = MStringHelper.ToDateTime(callback.data.rider_arrive_time, "yyyy-MM-dd HH:mm:ss");
+                        DateTime arriveTime = MStringHelper.ToDateTime(callback.data.rider_arrive_time, "yyyy-MM-dd HH:mm:ss");
                         // 기사 도착 예정 시각(일시)을 주문 타일이 세는 분(배달 접수 시각부터)으로 저장
-                        order.UpdateDeliveryStatus(status, (int)beforeDate.Subtract(order.data.od_delivery_receive_time.ToDateTime()).TotalMinutes);
-                        DateTime lastDate = GoogleTimer.Instance.CurrentTime;
-                        TimeSpan ts = lastDate.Subtract(beforeDate);
-                        int time = Math.Abs((int)ts.TotalMinutes);
-                        MSingleton.ApiRequest.cmk108_alram_log_insert(callback.data.od_num, callback.data.od_idx, "배차 " + time.ToString() + "분 예정");
+                        order.UpdateDeliveryStatus(status, (int)arriveTime.Subtract(order.data.od_delivery_receive_time.ToDateTime()).TotalMinutes);
+                        DateTime now = GoogleTimer.Instance.CurrentTime;
+                        TimeSpan ts = now.Subtract(arriveTime);
+                        int minutes = Math.Abs((int)ts.TotalMinutes);
+                        MSingleton.ApiRequest.cmk108_alram_log_insert(callback.data.od_num, callback.data.od_idx, "배차 " + minutes.ToString() + "분 예정");
                     }
                     else
                     {
