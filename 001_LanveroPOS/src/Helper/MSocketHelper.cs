@@ -32,7 +32,7 @@ namespace Lanvero.POS.Helper
         private readonly ConcurrentQueue<string> _messageQueue = new ConcurrentQueue<string>();
         private CancellationTokenSource _workerCts = new CancellationTokenSource();
 
-        // 연결 상태 정리
+        // 연결 상태
         private bool _isClosing;
         private CancellationTokenSource _cancellationTokenSource;
         private Timer _reconnectTimer;
@@ -43,7 +43,7 @@ namespace Lanvero.POS.Helper
         private DateTime _lastReceivePongTime = DateTime.MinValue;   // pong 수신 시간 (참고용)   
         private DateTime _lastSendPingTime = DateTime.MinValue;      // ping 전송 시간 (참고용)
 
-        // 속성 정리
+        // 속성
         public bool IsConnected
         {
             get
@@ -106,7 +106,7 @@ namespace Lanvero.POS.Helper
 
         private static int _logCounter = 0;
 
-        // 이벤트 정리
+        // 이벤트
         public event EventHandler<MRecievevArgs> WsReconnectEvent;
         // 강제 일시중지 (소켓 type 8): 메인 화면이 자동취소 일시정지 안내(36)를 띄웁니다
         public event EventHandler<MRecievevArgs> ShopForcedPauseEvent;
@@ -264,7 +264,7 @@ namespace Lanvero.POS.Helper
             }
         }
 
-        #region WebSocket 로직확인 정리(하)
+        #region WebSocket 이벤트
         /// <summary>
         /// 소켓 연결 시
         /// </summary>
@@ -441,7 +441,7 @@ namespace Lanvero.POS.Helper
         {
             InvokeOnUIThread(WsReconnectEvent, new MRecievevArgs() { Data = e.Data });
         }
-        #endregion WebSocket 로직확인 정리(상)
+        #endregion WebSocket 이벤트
 
         #region 큐
         /// <summary>
@@ -537,7 +537,7 @@ namespace Lanvero.POS.Helper
         }
 
         /// <summary>
-        /// UI 스레드에서 이벤트 호출 (안정성 개선)
+        /// UI 스레드에서 이벤트 호출
         /// </summary>
         private void InvokeOnUIThread(EventHandler<MRecievevArgs> eventHandler, MRecievevArgs args)
         {
