@@ -78,7 +78,7 @@ namespace Lanvero.POS.Helper
                 {
                     try
                     {
-                        Process? p = Process.Start(MSingleton.CfgHelper.GetString("Web.Link.Chrome.Url"));
+                        Process.Start(MSingleton.CfgHelper.GetString("Web.Link.Chrome.Url"));
                     }
                     catch (Exception e)
                     {
