@@ -32,7 +32,7 @@ namespace Lanvero.POS.Helper
         private readonly ConcurrentQueue<string> _messageQueue = new ConcurrentQueue<string>();
         private CancellationTokenSource _workerCts = new CancellationTokenSource();
 
-        // 연결 상태 정리
+        // 연결 상태
         private bool _isClosing;
         private CancellationTokenSource _cancellationTokenSource;
         private Timer _reconnectTimer;
@@ -43,7 +43,7 @@ namespace Lanvero.POS.Helper
         private DateTime _lastReceivePongTime = DateTime.MinValue;   // pong 수신 시간 (참고용)   
         private DateTime _lastSendPingTime = DateTime.MinValue;      // ping 전송 시간 (참고용)
 
-        // 속성 정리
+        // 속성
         public bool IsConnected
         {
             get
@@ -106,7 +106,7 @@ namespace Lanvero.POS.Helper
 
         private static int _logCounter = 0;
 
-        // 이벤트 정리
+        // 이벤트
         public event EventHandler<MRecievevArgs> WsReconnectEvent;
         // 강제 일시중지 (소켓 type 8): 메인 화면이 자동취소 일시정지 안내(36)를 띄웁니다
         public event EventHandler<MRecievevArgs> ShopForcedPauseEvent;
@@ -264,7 +264,7 @@ namespace Lanvero.POS.Helper
             }
         }
 
-        #region WebSocket 로직확인 정리(하)
+        #region WebSocket 이벤트
         /// <summary>
         /// 소켓 연결 시
         /// </summary>
@@ -441,7 +441,7 @@ namespace Lanvero.POS.Helper
         {
             InvokeOnUIThread(WsReconnectEvent, new MRecievevArgs() { Data = e.Data });
         }
-        #endregion WebSocket 로직확인 정리(상)
+        #endregion WebSocket 이벤트
 
         #region 큐
         /// <summary>
@@ -537,7 +537,7 @@ namespace Lanvero.POS.Helper
         }
 
         /// <summary>
-        /// UI 스레드에서 이벤트 호출 (안정성 개선)
+        /// UI 스레드에서 이벤트 호출
         /// </summary>
         private void InvokeOnUIThread(EventHandler<MRecievevArgs> eventHandler, MRecievevArgs args)
         {
@@ -1176,13 +1176,13 @@ namespace Lanvero.POS.Helper
                 {
                     if (callback.data.rider_arrive_time.IsNotEmpty())
                     {
-                        DateTime beforeDate = MStringHelper.ToDateTime(callback.data.rider_arrive_time, "yyyy-MM-dd HH:mm:ss");
+                        DateTime arriveTime = MStringHelper.ToDateTime(callback.data.rider_arrive_time, "yyyy-MM-dd HH:mm:ss");
                         // 기사 도착 예정 시각(일시)을 주문 타일이 세는 분(배달 접수 시각부터)으로 저장
-                        order.UpdateDeliveryStatus(status, (int)beforeDate.Subtract(order.data.od_delivery_receive_time.ToDateTime()).TotalMinutes);
-                        DateTime lastDate = GoogleTimer.Instance.CurrentTime;
-                        TimeSpan ts = lastDate.Subtract(beforeDate);
-                        int time = Math.Abs((int)ts.TotalMinutes);
-                        MSingleton.ApiRequest.cmk108_alram_log_insert(callback.data.od_num, callback.data.od_idx, "배차 " + time.ToString() + "분 예정");
+                        order.UpdateDeliveryStatus(status, (int)arriveTime.Subtract(order.data.od_delivery_receive_time.ToDateTime()).TotalMinutes);
+                        DateTime now = GoogleTimer.Instance.CurrentTime;
+                        TimeSpan ts = now.Subtract(arriveTime);
+                        int minutes = Math.Abs((int)ts.TotalMinutes);
+                        MSingleton.ApiRequest.cmk108_alram_log_insert(callback.data.od_num, callback.data.od_idx, "배차 " + minutes.ToString() + "분 예정");
                     }
                     else
                     {
