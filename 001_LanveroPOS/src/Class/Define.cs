@@ -16,13 +16,13 @@ namespace Lanvero.POS.Class
                 string prefix = SocketUrlRealPrefix;
                 const string basePort = "8090";
 
-                var token = Data.Model.MUserInfo.UIdx;
-                if (string.IsNullOrEmpty(token))
+                var uIdx = Data.Model.MUserInfo.UIdx;
+                if (string.IsNullOrEmpty(uIdx))
                     return prefix + basePort;
 
                 try
                 {
-                    var lastChar = token.Substring(token.Length - 1);
+                    var lastChar = uIdx.Substring(uIdx.Length - 1);
                     var d = int.Parse(lastChar);
                     if (d < 0 || d > 9) return prefix + basePort;
                     return $"{prefix}{8200 + d}";
