@@ -90,8 +90,7 @@ namespace Lanvero.POS.Class
 
                         if (value is DateTime)
             {
-                DateTime date = (DateTime)value;
-                result = date;;
+                result = (DateTime)value;
             }
             else
             {
@@ -424,8 +423,7 @@ namespace Lanvero.POS.Class
 			{
 				foreach (var item in collection)
 				{
-					object value = item.Value;
-					strBui.Append(string.Format("{0}: {1}, ", item.ParameterName, value));
+					strBui.Append(string.Format("{0}: {1}, ", item.ParameterName, item.Value));
 				}
 				if (strBui.Length > 2)
 				{
@@ -527,8 +525,8 @@ namespace Lanvero.POS.Class
 		public bool Print()
 		{
 			bool result = false;
-			string PrintData = Convert.ToChar(13).ToString() + Convert.ToChar(10).ToString();
-			string PrinterText = "Hello World!" + PrintData + "Enjoy Printing...";
+			string lineBreak = Convert.ToChar(13).ToString() + Convert.ToChar(10).ToString();
+			string PrinterText = "Hello World!" + lineBreak + "Enjoy Printing...";
 			try
 			{
 				byte[] rawBytes = Encoding.ASCII.GetBytes(PrinterText);
