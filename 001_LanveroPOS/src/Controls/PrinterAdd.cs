@@ -232,15 +232,15 @@ namespace Lanvero.POS.Controls
             lineHeight += 20;
             g.DrawString("Ticket Date :21/12/215", new Font("Courier New", 14), new SolidBrush(Color.Black), x, y + lineHeight);
             lineHeight += 20;
-            string c = "------------------------------------------";
-            g.DrawString(c, new Font("Courier New", 14), new SolidBrush(Color.Black), x, y + lineHeight);
+            string separator = "------------------------------------------";
+            g.DrawString(separator, new Font("Courier New", 14), new SolidBrush(Color.Black), x, y + lineHeight);
             lineHeight += 20;
-            string amout1 = "Total Amount to Pay = 2566";
+            string totalAmount = "Total Amount to Pay = 2566";
             lineHeight += 20;
-            c = "------------------------------------------";
-            g.DrawString(c, new Font("Courier New", 14), new SolidBrush(Color.Black), x, y + lineHeight);
+            separator = "------------------------------------------";
+            g.DrawString(separator, new Font("Courier New", 14), new SolidBrush(Color.Black), x, y + lineHeight);
             lineHeight += 20;
-            g.DrawString(amout1, new Font("Courier New", 14), new SolidBrush(Color.Black), x, y + lineHeight);
+            g.DrawString(totalAmount, new Font("Courier New", 14), new SolidBrush(Color.Black), x, y + lineHeight);
         }
 
         private void btnTestPrint_Click(object sender, EventArgs e)
@@ -301,17 +301,17 @@ namespace Lanvero.POS.Controls
         {
             _serial_port.Write(MPrinterHelper.AlignCenter);
             _serial_port.Write("==========================================");
-            _serial_port.Write(string.Format("T E S T                입니다 "));
+            _serial_port.Write("T E S T                입니다 ");
             _serial_port.Write(MPrinterHelper.LineFeed);
-            _serial_port.Write(string.Format("T E S T                입니다 "));
+            _serial_port.Write("T E S T                입니다 ");
             _serial_port.Write(MPrinterHelper.LineFeed);
-            _serial_port.Write(string.Format("T E S T                입니다 "));
+            _serial_port.Write("T E S T                입니다 ");
             _serial_port.Write(MPrinterHelper.LineFeed);
             _serial_port.Write("==========================================");
             _serial_port.Write(MPrinterHelper.LineFeed);
             // 폰트사이즈변경
             _serial_port.Write(MPrinterHelper.ConvertFontSize(1, 2));
-            _serial_port.Write(("TEST                  합계금액"));
+            _serial_port.Write("TEST                  합계금액");
         }
 
         private void comboBox1_SelectionChangeCommitted(object sender, EventArgs e)
