@@ -102,15 +102,9 @@ namespace Lanvero.POS.Controls {
             } else if (hours < 1) {
                 return $"({minutes}분 남음)";
             } else if (days < 1) {
-                int h = remainingTime.Hours;
-                int m = remainingTime.Minutes;
-
-                return $"({h}시간 {m}분 남음)";
+                return $"({remainingTime.Hours}시간 {remainingTime.Minutes}분 남음)";
             } else {
-                int d = days;
-                int h = remainingTime.Hours;
-
-                return $"({d}일 {h}시간 남음)";
+                return $"({days}일 {remainingTime.Hours}시간 남음)";
             }
         }
 
