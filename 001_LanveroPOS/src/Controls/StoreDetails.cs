@@ -73,11 +73,11 @@ namespace Lanvero.POS.Controls
             for (int i = 10000; i >= 1;)
             {
 
-                int Dividing = deliveryType / i;
-                if (Dividing >= 1)
+                int digit = deliveryType / i;
+                if (digit >= 1)
                 {
-                    DeliveryTypeValue[idx] = Dividing;
-                    deliveryType -= Dividing * i;
+                    DeliveryTypeValue[idx] = digit;
+                    deliveryType -= digit * i;
 
                     i = i / 10;
                     idx++;
@@ -237,22 +237,22 @@ namespace Lanvero.POS.Controls
                     return;
                 }
                 string sqlCommand = string.Format("SELECT sp_delivery_type FROM rb_shop_list WHERE sp_idx = {0}", shop.Index.ToInteger());
-                MVResponse<string> msdb = MSingleton.LanveroDB.FirstOrString(sqlCommand, "sp_delivery_type");
-                if (msdb.success)
+                MVResponse<string> response = MSingleton.LanveroDB.FirstOrString(sqlCommand, "sp_delivery_type");
+                if (response.success)
                 {
 
-                    int DBDeliveryType = msdb.data.ToInteger();
+                    int DBDeliveryType = response.data.ToInteger();
 
                     int idx = 0;
 
                     for (int i = 10000; i >= 1;)
                     {
 
-                        int Dividing = DBDeliveryType / i;
-                        if (Dividing >= 1)
+                        int digit = DBDeliveryType / i;
+                        if (digit >= 1)
                         {
-                            _delivery_types[idx] = Dividing;
-                            DBDeliveryType = (DBDeliveryType - (Dividing * i));
+                            _delivery_types[idx] = digit;
+                            DBDeliveryType = (DBDeliveryType - (digit * i));
 
                             i = i / 10;
                             idx++;
