@@ -139,7 +139,7 @@ namespace Lanvero.POS.Helper
         /// <summary>
         /// 대기 접수 없이 바로 출동 요청(sendOrder)하는 배달대행사인지 확인합니다.
         /// </summary>
-        public bool isWaitOrder(string deliveryIndex)
+        public bool IsSendOrder(string deliveryIndex)
         {
             return MSingleton.CfgHelper.GetString("Delivery.Send.Order.Index").Split(',').Select(x => x.Trim()).Contains(deliveryIndex);
         }

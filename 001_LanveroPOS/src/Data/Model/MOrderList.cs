@@ -346,7 +346,7 @@ namespace Lanvero.POS.Data.Model
             }
 
             MKResponse<CMK104> mainDeliverySend;
-            if (MSingleton.ChatHelper.isWaitOrder(deliveryIndex))
+            if (MSingleton.ChatHelper.IsSendOrder(deliveryIndex))
             {
                 mainDeliverySend = await MSingleton.ApiRequest.cmk104_shop_delivery_send_Order(deliveryIndex, orderIndex, deliveryTime);
             }
