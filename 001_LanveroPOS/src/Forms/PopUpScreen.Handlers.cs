@@ -1,6 +1,6 @@
 /*
- * PopUpScreen's form events and common parts, and
- * the handlers of the order screens (2, 3, 4, 25-28, 96). The other screens' handlers are in
+ * PopUpScreen's form events and common parts, and the handlers of the order screens (2, 3, 4,
+ * 25-28, 96). The other screens' handlers are in
  * PopUpScreen.Agencies.cs, .Store.cs, .Printers.cs and .Promotions.cs. They are grouped by popup screen
  * code and panel (see the switch in PopUpScreen.Screens.cs); a short note after a name says which control or
  * timer uses it.
