@@ -1,11 +1,11 @@
 /*
- * Continues the designer layout after InitializeSettingAndBoardPanels: it finishes pictureBox70 (the last
- * "selected" picture of panel11 in bill_2Pop) and lays out the six popup panels that no other part
- * sets up: boardratePop (11), originWritePop (15), timeDiscountPop (21), barodelPop (22),
- * printerRenamePop (18) and searchPop (23/24). The panels themselves are added to the form in
- * InitializeShopStopPanelAndForm; fonts come from MSystemFont in setPopupScreen, like the other panels.
- * button128-130 and pictureBox88 are configured in InitializeOrderPanels and only placed in
- * searchPop here.
+ * Continues the designer layout after InitializeSettingAndBoardPanels: it finishes pictureBox70
+ * (the last "selected" picture of panel11 in bill_2Pop) and lays out the six popup panels that no
+ * other part sets up: boardratePop (11), originWritePop (15), timeDiscountPop (21), barodelPop
+ * (22), printerRenamePop (18) and searchPop (23/24). The panels themselves are added to the form
+ * in InitializeShopStopPanelAndForm; fonts come from MSystemFont in setPopupScreen, like the other
+ * panels. button128-130 and pictureBox88 are configured in InitializeOrderPanels and only placed
+ * in searchPop here.
  */
 namespace Lanvero.POS.Forms
 {
@@ -13,7 +13,8 @@ namespace Lanvero.POS.Forms
     {
         /// <summary>
         /// Only sets properties, parents and events; every control is created in
-        /// InitializeComponent before this runs (between InitializeSettingAndBoardPanels and InitializeOrderPanels).
+        /// InitializeComponent before this runs (between InitializeSettingAndBoardPanels and
+        /// InitializeOrderPanels).
         /// </summary>
         private void InitializePrinterAndPromotionPanels()
         {
